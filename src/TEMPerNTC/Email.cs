@@ -91,7 +91,6 @@ namespace TEMPerNTC
             System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
             smtp.Host = SMTPMail;
             smtp.Port = SmtpPort;
-            smtp.UseDefaultCredentials = true;
             // For this host the typed port is overridden with 587 and SSL is switched on.
             if (smtp.Host == "smtp.gmail.com")
             {
@@ -106,8 +105,8 @@ namespace TEMPerNTC
             try
             {
 
-                // Setting Credentials after UseDefaultCredentials = true replaces the default
-                // credentials with this user name and password.
+                // The mail goes out with this user name and password; UseDefaultCredentials stays
+                // unset, since Mono throws on it.
                 smtp.Credentials = new System.Net.NetworkCredential(EmailUserName, LoginPassword);
                 smtp.Send(Message);
                 ii++;

@@ -232,41 +232,6 @@ namespace TEMPerNTC
 
         private void btn_setting_OK_Click(object sender, EventArgs e)
         {
-            double temp = 0;
-            double temp1 = 0;
-            double temp2 = 0;
-            double temp3 = 0;
-            double temp4 = 0;
-            double temp5 = 0;
-            if (Properties.Settings.Default.isCF)
-            {
-                // Convert.ToInt32 runs before the jugeNumber checks below, so text that is not an
-                // integer throws here and the checks never run.
-                temp = Convert.ToInt32(this.tBx_setMaxAlart.Text);
-                temp1 = Convert.ToInt32(this.tBx_setMinAlart.Text);
-                temp2 = Convert.ToInt32(this.txt_Max_1.Text);
-                temp3 = Convert.ToInt32(this.txt_Max_2.Text);
-                temp4 = Convert.ToInt32(this.txt_Min_1.Text);
-                temp5 = Convert.ToInt32(this.txt_Min_2.Text);
-            }
-            else
-            {
-                // Fahrenheit input is changed back to Celsius before saving, e.g. (100 - 32) / 1.8
-                // = 37.78. The round trip through the integer text box can shift the stored value
-                // by a fraction of a degree.
-                temp = (Convert.ToInt32(this.tBx_setMaxAlart.Text) - 32) / 1.8;
-                temp1 = (Convert.ToInt32(this.tBx_setMinAlart.Text) - 32) / 1.8;
-                temp2 = (Convert.ToInt32(this.txt_Max_1.Text) - 32) / 1.8;
-                temp3 = (Convert.ToInt32(this.txt_Max_2.Text) - 32) / 1.8;
-                temp4 = (Convert.ToInt32(this.txt_Min_1.Text) - 32) / 1.8;
-                temp5 = (Convert.ToInt32(this.txt_Min_2.Text) - 32) / 1.8;
-            }
-            double maxa = Convert.ToDouble(temp);
-            double mina = Convert.ToDouble(temp1);
-            double sa = Convert.ToDouble(temp2);
-            double sa1 = Convert.ToDouble(temp4);
-            double sa2 = Convert.ToDouble(temp3);
-            double sa3 = Convert.ToDouble(temp5);
             if (helps.jugeNumber(this.tBx_setMaxAlart.Text.ToString()) == 0
                 && helps.jugeNumber(this.tBx_setMinAlart.Text.ToString()) == 0
                 && helps.jugeNumber(this.txt_Max_1.Text.ToString()) == 0
@@ -274,6 +239,39 @@ namespace TEMPerNTC
                  && helps.jugeNumber(this.txt_Min_1.Text.ToString()) == 0
                  && helps.jugeNumber(this.txt_Min_2.Text.ToString()) == 0)
             {
+                double temp = 0;
+                double temp1 = 0;
+                double temp2 = 0;
+                double temp3 = 0;
+                double temp4 = 0;
+                double temp5 = 0;
+                if (Properties.Settings.Default.isCF)
+                {
+                    temp = Convert.ToInt32(this.tBx_setMaxAlart.Text);
+                    temp1 = Convert.ToInt32(this.tBx_setMinAlart.Text);
+                    temp2 = Convert.ToInt32(this.txt_Max_1.Text);
+                    temp3 = Convert.ToInt32(this.txt_Max_2.Text);
+                    temp4 = Convert.ToInt32(this.txt_Min_1.Text);
+                    temp5 = Convert.ToInt32(this.txt_Min_2.Text);
+                }
+                else
+                {
+                    // Fahrenheit input is changed back to Celsius before saving, e.g. (100 - 32) / 1.8
+                    // = 37.78. The round trip through the integer text box can shift the stored value
+                    // by a fraction of a degree.
+                    temp = (Convert.ToInt32(this.tBx_setMaxAlart.Text) - 32) / 1.8;
+                    temp1 = (Convert.ToInt32(this.tBx_setMinAlart.Text) - 32) / 1.8;
+                    temp2 = (Convert.ToInt32(this.txt_Max_1.Text) - 32) / 1.8;
+                    temp3 = (Convert.ToInt32(this.txt_Max_2.Text) - 32) / 1.8;
+                    temp4 = (Convert.ToInt32(this.txt_Min_1.Text) - 32) / 1.8;
+                    temp5 = (Convert.ToInt32(this.txt_Min_2.Text) - 32) / 1.8;
+                }
+                double maxa = Convert.ToDouble(temp);
+                double mina = Convert.ToDouble(temp1);
+                double sa = Convert.ToDouble(temp2);
+                double sa1 = Convert.ToDouble(temp4);
+                double sa2 = Convert.ToDouble(temp3);
+                double sa3 = Convert.ToDouble(temp5);
                 try
                 {
                     if (tBx_setMaxAlart.Text.Trim() == ""
