@@ -793,8 +793,8 @@ namespace TEMPerNTC
         }
 
         /// <summary>
-        /// Clears TEMPer.set, then goes through every process. Reading Modules throws for processes
-        /// that cannot be opened, and the empty catch skips them.
+        /// Clears TEMPer.set, then goes through every process. Reading the name or Modules throws for
+        /// processes that have ended or cannot be opened, and the empty catch skips them.
         /// </summary>
         private void TEMPer_Setting_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -804,9 +804,9 @@ namespace TEMPerNTC
             {
                 if (process.Id != 0)
                 {
-                    string members = "TEMPerNTC.exe" + process.ProcessName + "  ID:" + process.Id;
                     try
                     {
+                        string members = "TEMPerNTC.exe" + process.ProcessName + "  ID:" + process.Id;
 
                         if (process.Modules != null)
                             if (process.Modules.Count > 0)
