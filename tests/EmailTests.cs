@@ -20,21 +20,13 @@ namespace TEMPerNTC.Tests
         {
             Ui.Call(window.main, "menu_email_Click", null, EventArgs.Empty);
             email = Ui.Get<Email>(window.main, "email");
-            Type("tbx_sendEMailName", "reporter", "textBox5", "example.com", "textBox4", "localhost", "txtPort", "25",
+            Ui.Type(email, "tbx_sendEMailName", "reporter", "textBox5", "example.com", "textBox4", "localhost", "txtPort", "25",
                 "txtUserName", "reporter", "tbx_sendEMailPassword", "secret", "tbx_receviceEmailName", "boss@example.com", "tbx_say", mark);
         }
 
         public void Dispose()
         {
             window.Dispose();
-        }
-
-        void Type(params string[] nameValues)
-        {
-            for (int i = 0; i < nameValues.Length; i += 2)
-            {
-                Ui.Get<TextBox>(email, nameValues[i]).Text = nameValues[i + 1];
-            }
         }
 
         string Counter
@@ -64,7 +56,7 @@ namespace TEMPerNTC.Tests
             Assert.Equal(new[] { "保存成功！" }, Ui.Boxes(() => Ui.Call(email, "btn_applyemail_Click", null, EventArgs.Empty)));
             Assert.Equal("localhost", Settings.Default.popsmtp);
             Assert.Equal(25, Settings.Default.SmtpPort);
-            Type("tbx_sendEMailPassword", "", "tbx_sendEMailName", "other");
+            Ui.Type(email, "tbx_sendEMailPassword", "", "tbx_sendEMailName", "other");
             Assert.Empty(Ui.Boxes(() => Ui.Call(email, "btn_applyemail_Click", null, EventArgs.Empty)));
             Assert.Equal("reporter", Settings.Default.fromemail);
             Assert.Contains("Email地址错误", window.main.richTextBox_log.Text);
@@ -95,7 +87,7 @@ namespace TEMPerNTC.Tests
         [Fact]
         public void FailedSendIsCountedNotFatal()
         {
-            Type("txtPort", "1");
+            Ui.Type(email, "txtPort", "1");
             Ui.Call(email, "timer1by1Email_Tick", null, EventArgs.Empty);
             Assert.True(Ui.Pump(() => Counter == "0/1"));
         }

@@ -33,14 +33,6 @@ namespace TEMPerNTC.Tests
             return Ui.Get<T>(setting, name);
         }
 
-        void Type(params string[] nameValues)
-        {
-            for (int i = 0; i < nameValues.Length; i += 2)
-            {
-                Control<TextBox>(nameValues[i]).Text = nameValues[i + 1];
-            }
-        }
-
         List<string> Click(string handler, string button = null)
         {
             return Ui.Boxes(() => Ui.Call(setting, handler, button == null ? null : Control<Button>(button), EventArgs.Empty));
@@ -50,7 +42,7 @@ namespace TEMPerNTC.Tests
         public void FileTypeCountsAndIntervalAreSavedAndStartANewFile()
         {
             Control<RadioButton>("radioButton_txt").Checked = true;
-            Type("tbx_filesizenumber", "5", "textBox_invalTime", "3", "txtSizeNum", "50");
+            Ui.Type(setting, "tbx_filesizenumber", "5", "textBox_invalTime", "3", "txtSizeNum", "50");
             Assert.Equal(new[] { "保存成功！" }, Click("btn_savefilenumber_Click"));
             Assert.Equal(6, Settings.Default.filesizenumber);
             Assert.Equal(3, Settings.Default.invaulTime);
@@ -65,11 +57,11 @@ namespace TEMPerNTC.Tests
         [Fact]
         public void FileCountInputErrors()
         {
-            Type("tbx_filesizenumber", "a", "textBox_invalTime", "b");
+            Ui.Type(setting, "tbx_filesizenumber", "a", "textBox_invalTime", "b");
             Assert.Equal(new[] { "请输入一个合法的数字。" }, Click("btn_savefilenumber_Click"));
-            Type("tbx_filesizenumber", "1");
+            Ui.Type(setting, "tbx_filesizenumber", "1");
             Assert.Equal(new[] { "请检查您的输入内容。" }, Click("btn_savefilenumber_Click"));
-            Type("textBox_invalTime", "0");
+            Ui.Type(setting, "textBox_invalTime", "0");
             Assert.Equal(new[] { "这个数字必须大于0。" }, Click("btn_savefilenumber_Click"));
             Assert.Equal(1001, Settings.Default.filesizenumber);
         }
@@ -78,13 +70,13 @@ namespace TEMPerNTC.Tests
         public void AlarmLimitsAreSavedInCelsiusOrFahrenheit()
         {
             Control<RadioButton>("radbtn1").Checked = true;
-            Type("tBx_setMaxAlart", "40", "tBx_setMinAlart", "10", "txt_Max_1", "50", "txt_Min_1", "0", "txt_Max_2", "60", "txt_Min_2", "-10");
+            Ui.Type(setting, "tBx_setMaxAlart", "40", "tBx_setMinAlart", "10", "txt_Max_1", "50", "txt_Min_1", "0", "txt_Max_2", "60", "txt_Min_2", "-10");
             Assert.Equal(new[] { "保存成功！" }, Click("btn_setting_OK_Click"));
             Assert.True(Settings.Default.IsStartAlart);
             Assert.Equal(new[] { 40.0, 10, 50, 0, 60, -10 }, new[] { Settings.Default.maxAlart, Settings.Default.minAlart,
                 Settings.Default.showMaxAlert1, Settings.Default.showMinAlert1, Settings.Default.showMaxAlert2, Settings.Default.showMinAlert2 });
             Settings.Default.isCF = false;
-            Type("tBx_setMaxAlart", "100");
+            Ui.Type(setting, "tBx_setMaxAlart", "100");
             Click("btn_setting_OK_Click");
             Assert.Equal(37.78, Settings.Default.maxAlart, 2);
         }
@@ -92,11 +84,11 @@ namespace TEMPerNTC.Tests
         [Fact]
         public void AlarmLimitInputErrors()
         {
-            Type("tBx_setMaxAlart", "x", "tBx_setMinAlart", "y");
+            Ui.Type(setting, "tBx_setMaxAlart", "x", "tBx_setMinAlart", "y");
             Assert.Equal(new[] { "请输入一个合法的数字。" }, Click("btn_setting_OK_Click"));
-            Type("tBx_setMinAlart", "1");
+            Ui.Type(setting, "tBx_setMinAlart", "1");
             Assert.Equal(new[] { "请检查您的输入内容。" }, Click("btn_setting_OK_Click"));
-            Type("tBx_setMaxAlart", "1");
+            Ui.Type(setting, "tBx_setMaxAlart", "1");
             Assert.Equal(new[] { "上限值必须大于下限值。" }, Click("btn_setting_OK_Click"));
             Assert.Equal(35, Settings.Default.maxAlart);
         }
@@ -106,7 +98,7 @@ namespace TEMPerNTC.Tests
         {
             try
             {
-                Type("tbx_calibration", "1", "txtouter", "0.5", "txtouter1", "-0.5");
+                Ui.Type(setting, "tbx_calibration", "1", "txtouter", "0.5", "txtouter1", "-0.5");
                 Assert.Equal(new[] { "Succeed" }, Click("btn_applyCalibration_Click", "btn_applyCalibration"));
                 Assert.Equal(1, Settings.Default.TCalibration);
                 Assert.Equal(-0.5, window.main.xiaozhuntemp1);
@@ -119,7 +111,7 @@ namespace TEMPerNTC.Tests
             }
             finally
             {
-                Type("tbx_calibration", "0", "txtouter", "0", "txtouter1", "0");
+                Ui.Type(setting, "tbx_calibration", "0", "txtouter", "0", "txtouter1", "0");
                 Click("btn_applyCalibration_Click", "btn_applyCalibration");
             }
         }
@@ -127,9 +119,9 @@ namespace TEMPerNTC.Tests
         [Fact]
         public void CalibrationErrors()
         {
-            Type("txtouter", "9");
+            Ui.Type(setting, "txtouter", "9");
             Assert.Equal(new[] { "输入的数字必须在 -8<x< 8之间的整数" }, Click("btn_applyCalibration_Click", "btnchange3"));
-            Type("txtouter", "1");
+            Ui.Type(setting, "txtouter", "1");
             File.Delete(MainWindowTests.Device);
             Assert.Equal(new[] { "没有设备！" }, Click("btn_applyCalibration_Click", "btnchange3"));
         }

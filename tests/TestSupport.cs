@@ -77,6 +77,15 @@ namespace TEMPerNTC.Tests
             return ((MethodInfo)Find(o.GetType(), method)).Invoke(o, args);
         }
 
+        /// <summary>Types each value into the form's text box of the name before it.</summary>
+        public static void Type(object form, params string[] nameValues)
+        {
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                Get<System.Windows.Forms.TextBox>(form, nameValues[i]).Text = nameValues[i + 1];
+            }
+        }
+
         /// <summary>Pumps the message loop until the condition holds or ms pass; returns the condition.</summary>
         public static bool Pump(Func<bool> until, int ms = 10000)
         {
