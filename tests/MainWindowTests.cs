@@ -123,6 +123,20 @@ namespace TEMPerNTC.Tests
         }
 
         [Fact]
+        public void ClosingEndsTheProgramWhileTheChildWindowsOnlyHide()
+        {
+            foreach (string menu in new[] { "menu_curve_Click", "menu_email_Click", "menu_msn_Click" })
+            {
+                Ui.Call(main, menu, null, EventArgs.Empty);
+            }
+            Form[] children = main.MdiChildren;
+            Array.ForEach(children, child => child.Close());
+            Assert.All(children, child => Assert.False(child.Visible || child.IsDisposed));
+            main.Close();
+            Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
         public void FirmwareM12HidesProbeB()
         {
             File.WriteAllText(Device, "20 21 22 TEMPerNTCM12");

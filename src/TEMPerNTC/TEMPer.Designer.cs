@@ -305,6 +305,7 @@ namespace TEMPerNTC
             this.Name = "TEMPer";
             this.Text = "TEMPerNTC";
             this.Load += new System.EventHandler(this.TEMPer_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TEMPer_FormClosing);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.panel_readings.ResumeLayout(false);

@@ -57,6 +57,15 @@ namespace TEMPerNTC
         }
 
         /// <summary>
+        /// The curve, e-mail and MSN windows cancel every close to only hide; the main window's own close goes on and
+        /// ends the program.
+        /// </summary>
+        private void TEMPer_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+        }
+
+        /// <summary>
         /// Starts a new history file in sPath, named by the time, with the extension given (".csv" or ".txt").
         /// </summary>
         public void createfilename(string fileType)
