@@ -137,6 +137,38 @@ namespace TEMPerNTC.Tests
         }
 
         [Fact]
+        public void SavedMailSendingAndMsnAutoLoginResumeAtTheStart()
+        {
+            string accounts = Path.GetTempFileName();
+            File.WriteAllText(accounts, "me@example.com secret1 alice@example.com\n");
+            Environment.SetEnvironmentVariable("MSN_ACCOUNTS", accounts);
+            Environment.SetEnvironmentVariable("MSN_PORT", "18632");
+            string mark = Guid.NewGuid().ToString("N");
+            Settings s = Settings.Default;
+            s.fromemail = s.EmailUserName = "reporter";
+            s.fromemailpassword = "secret";
+            s.mailpop3smtp = "example.com";
+            s.popsmtp = "localhost";
+            s.SmtpPort = 25;
+            s.toemail = "boss@example.com";
+            s.Content = mark;
+            s.Email_1by1Flag = true;
+            s.Email_hScrollBar = 2;
+            s.MSNAutoLogin = true;
+            s.MSNname = "me@example.com";
+            s.MSNpassword = "secret1";
+            using (TEMPer started = new TEMPer())
+            {
+                started.Show();
+                Email email = Ui.Get<Email>(started, "email");
+                Assert.True(Ui.Pump(() => Ui.Get<Label>(email, "lb_allmail").Text == "1/1"));
+                Assert.Contains(mark, File.ReadAllText(Environment.GetEnvironmentVariable("SMTP_LOG") ?? "/tmp/aiosmtpd.log"));
+                TreeNode root = Ui.Get<TreeView>(Ui.Get<MSN>(started, "msn"), "tVContactor").Nodes[0];
+                Assert.True(Ui.Pump(() => root.Nodes.Count == 1 && root.Nodes[0].Text == "alice@example.com"));
+            }
+        }
+
+        [Fact]
         public void FirmwareM12HidesProbeB()
         {
             File.WriteAllText(Device, "20 21 22 TEMPerNTCM12");

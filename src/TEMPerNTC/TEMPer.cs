@@ -54,6 +54,15 @@ namespace TEMPerNTC
             timer_read.Interval = Properties.Settings.Default.invaulTime * 1000;
             timer_read.Start();
             timer_read_Tick(null, null);
+            // Saved e-mail sending and MSN auto-login resume from their windows' Load.
+            if (Properties.Settings.Default.Email_1by1Flag || Properties.Settings.Default.Email_AlarmFlag)
+            {
+                menu_email_Click(null, EventArgs.Empty);
+            }
+            if (Properties.Settings.Default.MSNAutoLogin)
+            {
+                menu_msn_Click(null, EventArgs.Empty);
+            }
         }
 
         /// <summary>
