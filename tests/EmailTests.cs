@@ -51,12 +51,14 @@ namespace TEMPerNTC.Tests
         }
 
         [Fact]
-        public void SavingKeepsTheSettingsAndRefusesAnEmptyField()
+        public void SavingKeepsTheSettingsAndRefusesAnEmptyFieldOrAReceiverWithoutAt()
         {
             Assert.Equal(new[] { "保存成功！" }, Ui.Boxes(() => Ui.Call(email, "btn_applyemail_Click", null, EventArgs.Empty)));
             Assert.Equal("localhost", Settings.Default.popsmtp);
             Assert.Equal(25, Settings.Default.SmtpPort);
             Ui.Type(email, "tbx_sendEMailPassword", "", "tbx_sendEMailName", "other");
+            Assert.Empty(Ui.Boxes(() => Ui.Call(email, "btn_applyemail_Click", null, EventArgs.Empty)));
+            Ui.Type(email, "tbx_sendEMailPassword", "secret", "tbx_receviceEmailName", "r1.mailtest.example");
             Assert.Empty(Ui.Boxes(() => Ui.Call(email, "btn_applyemail_Click", null, EventArgs.Empty)));
             Assert.Equal("reporter", Settings.Default.fromemail);
             Assert.Contains("Email地址错误", window.main.richTextBox_log.Text);

@@ -411,10 +411,9 @@ namespace TEMPerNTC
 
         /// <summary>
         /// Returns true only when the sender, server, recipient, password and suffix boxes are
-        /// filled in and the recipient passes validAtSym. An empty field also stops all three
-        /// timers and unchecks the mode boxes, so a later check may fire their CheckedChanged
-        /// handlers. When the fields are filled but the recipient check fails, it falls through to
-        /// return true.
+        /// filled in and the recipient passes validAtSym. An empty field or a recipient that fails
+        /// the check also stops all three timers and unchecks the mode boxes, so a later check may
+        /// fire their CheckedChanged handlers.
         /// </summary>
         private bool checkEmailInputInfo()
         {
@@ -424,14 +423,12 @@ namespace TEMPerNTC
                     textBox4.Text != "" &&
                     tbx_receviceEmailName.Text != "" &&
                     tbx_sendEMailPassword.Text != "" &&
-                    textBox5.Text != "")
+                    textBox5.Text != "" &&
+                    helps.validAtSym(tbx_receviceEmailName.Text.Trim()))
                 {
-                    if (helps.validAtSym(tbx_receviceEmailName.Text.Trim()))
-                    {
-                        label_MSG.Text = "email running...";
-                        temper.richTextBox_log.AppendText("email running.. \n");
-                        return true;
-                    }
+                    label_MSG.Text = "email running...";
+                    temper.richTextBox_log.AppendText("email running.. \n");
+                    return true;
                 }
                 else
                 {
@@ -458,7 +455,6 @@ namespace TEMPerNTC
             {                
                 return false;
             }
-            return true;
         }
 
  
