@@ -63,6 +63,8 @@ namespace TEMPerNTC.Tests
             Assert.Equal(new[] { "请检查您的输入内容。" }, Click("btn_savefilenumber_Click"));
             Ui.Type(setting, "textBox_invalTime", "0");
             Assert.Equal(new[] { "这个数字必须大于0。" }, Click("btn_savefilenumber_Click"));
+            Ui.Type(setting, "textBox_invalTime", "99999999999");
+            Assert.Equal(new[] { "请检查您的输入内容。" }, Click("btn_savefilenumber_Click"));
             Assert.Equal(1001, Settings.Default.filesizenumber);
         }
 

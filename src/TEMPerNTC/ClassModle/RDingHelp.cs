@@ -8,11 +8,13 @@ namespace TEMPerNTC.ClassModle
     public class RDingHelp
     {
         /// <summary>
-        /// 0 when the text is a whole number (a leading minus allowed, e.g. "-5"), 1 otherwise, empty text included.
+        /// 0 when the text is a whole number that an int holds (a leading minus allowed, e.g. "-5"), 1 otherwise, empty
+        /// text and too long numbers included.
         /// </summary>
         public int jugeNumber(string str)
         {
-            return Regex.IsMatch(str, @"^-?[0-9]+$") ? 0 : 1;
+            int number;
+            return Regex.IsMatch(str, @"^-?[0-9]+$") && int.TryParse(str, out number) ? 0 : 1;
         }
 
         /// <summary>
