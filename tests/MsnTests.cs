@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using TEMPerNTC.ClassModle;
+using TEMPerNTC.Properties;
 using Xunit;
 
 namespace TEMPerNTC.Tests
@@ -65,6 +66,10 @@ namespace TEMPerNTC.Tests
                 w.WriteLine("hello");
                 Assert.Equal("view realtime temperature please send  1 ", r.ReadLine());
             }
+
+            Settings.Default.utils = 1;
+            window.main.SetText();
+            Assert.True(Ui.Get<Button>(msn, "s").Visible);
 
             Ui.Call(msn, "btn_MSNlogout_Click", null, EventArgs.Empty);
             Assert.Empty(root.Nodes);

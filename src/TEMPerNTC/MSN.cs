@@ -357,9 +357,12 @@ namespace TEMPerNTC
 
         private void MSN_Load(object sender, EventArgs e)
         {
-            // The logout button and status label stay hidden until a login attempt starts.
+            // The logout button, status label and the online and loading pictures stay hidden until a
+            // login attempt starts.
             this.s.Visible = false;
             this.lb_hellomsnloading.Visible = false;
+            this.picMSNOnline.Visible = false;
+            this.picMSNLoading.Visible = false;
             this.msnautologin();
         }
 
