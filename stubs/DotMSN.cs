@@ -2,7 +2,7 @@
 // Connect signs in against the accounts file named by MSN_ACCOUNTS (default msn-accounts.txt),
 // one account a line: "name password contact...". While connected, each TCP connection to
 // 127.0.0.1:MSN_PORT (default 1863) is one contact's conversation: its first line names the
-// contact, each further line is a message, and SendMessage writes a line back.
+// contact, each further line is a message, and SendMessage writes a line back; CloseConnection ends them all.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -52,6 +52,7 @@ namespace DotMSN
         public List<Contact> AllList = new List<Contact>();
         private string[] account;
         private TcpListener listener;
+        private readonly List<Conversation> conversations = new List<Conversation>();
 
         public void Connect(string name, string password)
         {
@@ -73,6 +74,10 @@ namespace DotMSN
                 while (true)
                 {
                     Conversation c = new Conversation(listener.AcceptTcpClient());
+                    lock (conversations)
+                    {
+                        conversations.Add(c);
+                    }
                     ConversationCreated?.Invoke(this, new ConversationEventArgs { Conversation = c });
                     new Thread(c.Read) { IsBackground = true }.Start();
                 }
@@ -89,9 +94,15 @@ namespace DotMSN
             SynchronizationCompleted?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>Signs out: no new conversations, and the open ones end.</summary>
         public void CloseConnection()
         {
             listener.Stop();
+            lock (conversations)
+            {
+                conversations.ForEach(c => c.Close());
+                conversations.Clear();
+            }
             Connected = false;
         }
     }
@@ -129,6 +140,19 @@ namespace DotMSN
                 // The contact went away.
             }
             client.Close();
+        }
+
+        internal void Close()
+        {
+            try
+            {
+                // Read then ends as if the contact went away.
+                client.Client.Shutdown(SocketShutdown.Both);
+            }
+            catch (ObjectDisposedException)
+            {
+                // The contact went away already.
+            }
         }
 
         public void SendMessage(string text)
