@@ -70,5 +70,43 @@ namespace TEMPerNTC.Tests
                 Assert.Null(UserInfoBLL.GetUserByLoginID("wrongcode"));
             }
         }
+
+        [Fact]
+        public void ChangedMailOrResetFormRegistersNobody()
+        {
+            using (RegisterForm f = Open("换了邮箱", "first@example.com"))
+            {
+                SMail.EmialCodes["first@example.com"] = "AB12";
+                Leave(f, "txtRegisterEmailCode", "AB12");
+                Leave(f, "txtRegisterEmail", "second@example.com");
+                Assert.Empty(Ui.Boxes(() => Ui.Call(f, "button2_Click", null, EventArgs.Empty)));
+                Assert.Null(UserInfoBLL.GetUserByLoginID("换了邮箱"));
+
+                Leave(f, "txtRegisterEmail", "first@example.com");
+                Assert.True(f.blEmailCode);
+                Ui.Call(f, "button3_Click", null, EventArgs.Empty);
+                Assert.Empty(Ui.Boxes(() => Ui.Call(f, "button2_Click", null, EventArgs.Empty)));
+                Assert.Null(UserInfoBLL.GetUserByLoginID(""));
+            }
+        }
+
+        [Fact]
+        public void LostServerIsReportedNotFatal()
+        {
+            using (RegisterForm f = Open("断线会员", "lost@example.com"))
+            {
+                SMail.EmialCodes["lost@example.com"] = "AB12";
+                Leave(f, "txtRegisterEmailCode", "AB12");
+                Db.Run(c => c.ExecuteNonQuery(), "RENAME TABLE roles TO roles_away");
+                try
+                {
+                    Assert.Equal(new[] { "连接服务器失败，请检查网络!" }, Ui.Boxes(() => Ui.Call(f, "button2_Click", null, EventArgs.Empty)));
+                }
+                finally
+                {
+                    Db.Run(c => c.ExecuteNonQuery(), "RENAME TABLE roles_away TO roles");
+                }
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Drawing;
 using System.Data;
 using System.Security.Cryptography;
@@ -269,6 +270,9 @@ namespace TEMPerHUM
                 this.lblEmialMsg.Text = "✔";
                 this.lblEmialMsg.ForeColor = Color.Green;
                 blEmail = true;
+                // A code already typed is checked again, against the address as it is now.
+                if (this.txtRegisterEmailCode.Text.Trim() != "")
+                    CheckedEmialCode();
             }
             else
             {
@@ -338,12 +342,14 @@ namespace TEMPerHUM
     
         /// <summary>
         /// Only one login-name check runs at a time. Leaving the box while a check is still running
-        /// starts no new check, so that edit is checked only on the next Leave.
+        /// starts no new check, so that edit is checked only on the next Leave. A finished
+        /// background thread may report Background as well as Stopped, so only the Stopped bit is
+        /// tested.
         /// </summary>
         private void txtRegisterID_Leave(object sender, EventArgs e)//验证登录名
         {
             //新线程异步检测登录名
-            if (thread == null || thread.ThreadState == ThreadState.Stopped)//如果线程为空或停止了
+            if (thread == null || (thread.ThreadState & ThreadState.Stopped) == ThreadState.Stopped)//如果线程为空或停止了
             {
                 thread = new Thread(CheckedLoginId);
                 thread.IsBackground = true;
@@ -395,7 +401,8 @@ namespace TEMPerHUM
         /// </summary>
         public void SendEmialCode()
         {
-            smial = new SMail("mail.obtafen.example", "test11@obtafen.example", "<SMTP_PASSWORD>");
+            // The account's password is the RegisterMailPassword setting of the program's config file.
+            smial = new SMail("mail.obtafen.example", "test11@obtafen.example", ConfigurationManager.AppSettings["RegisterMailPassword"]);
             string title = "";
             if (Properties.Settings.Default.utils == 0)
                 title = "欢迎注册ObtaFen温度采集系列系统";
@@ -582,12 +589,12 @@ namespace TEMPerHUM
                 user.Gender=this.sexbl;
                 user.Email=this.txtRegisterEmail.Text.Trim();
                 user.CompanyName=this.txtRegisterCompanyName.Text.Trim();
-                // New accounts always get the role whose name is the literal shown, which is
-                // looked up on each registration.
-                RoleInfo role = RoleInfoBLL.GetRoleInfoByRoleName("会员");
-                user.UserRole = role;
                 try
                 {
+                    // New accounts always get the role whose name is the literal shown, which is
+                    // looked up on each registration.
+                    RoleInfo role = RoleInfoBLL.GetRoleInfoByRoleName("会员");
+                    user.UserRole = role;
                     // Only a positive result counts as success. After success, the stored codes,
                     // the timer and all flags are reset so the form can register another user.
                     int num = UserInfoBLL.AddUser(user);
@@ -689,9 +696,18 @@ namespace TEMPerHUM
             }
         }
 
+        /// <summary>
+        /// The flags are cleared with the boxes, so the emptied fields have to be checked again
+        /// before a registration.
+        /// </summary>
         private void button3_Click(object sender, EventArgs e)//重置
         {
             CleareText();
+            this.blLoginId = false;
+            this.blLoginPwd = false;
+            this.blLoginPwds = false;
+            this.blEmail = false;
+            this.blEmailCode = false;
         }
 
         /// <summary>
