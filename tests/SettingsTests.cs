@@ -77,10 +77,22 @@ namespace TEMPerNTC.Tests
             Assert.True(Settings.Default.IsStartAlart);
             Assert.Equal(new[] { 40.0, 10, 50, 0, 60, -10 }, new[] { Settings.Default.maxAlart, Settings.Default.minAlart,
                 Settings.Default.showMaxAlert1, Settings.Default.showMinAlert1, Settings.Default.showMaxAlert2, Settings.Default.showMinAlert2 });
-            Settings.Default.isCF = false;
+            Control<RadioButton>("radioButton_Fahrenheit").Checked = true;
+            Click("btn_setting_OK_Click");
+            Assert.Equal(40, Settings.Default.maxAlart);
+            Ui.Call(setting, "data", null, EventArgs.Empty);
+            Assert.Equal("104", Control<TextBox>("tBx_setMaxAlart").Text);
             Ui.Type(setting, "tBx_setMaxAlart", "100");
             Click("btn_setting_OK_Click");
             Assert.Equal(37.78, Settings.Default.maxAlart, 2);
+        }
+
+        [Fact]
+        public void CancelledSoundDialogKeepsTheSound()
+        {
+            Settings.Default.MusicUrl = "/sounds/alarm.wav";
+            Click("button2_Click");
+            Assert.Equal("/sounds/alarm.wav", Settings.Default.MusicUrl);
         }
 
         [Fact]
@@ -165,7 +177,7 @@ namespace TEMPerNTC.Tests
             Assert.Equal(Application.ExecutablePath, run.GetValue(Application.ExecutablePath));
             Control<CheckBox>("checkBox1").Checked = false;
             run = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-            Assert.Equal("False", run.GetValue(Application.ExecutablePath));
+            Assert.Null(run.GetValue(Application.ExecutablePath));
             Assert.False(Settings.Default.systemStar);
         }
     }

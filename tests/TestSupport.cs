@@ -19,7 +19,8 @@ namespace TEMPerNTC.Tests
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>
-        /// Runs action while a timer closes every message box that opens, on any thread; returns their texts in order.
+        /// Runs action while a timer closes every message box that opens, on any thread, and cancels any other dialog;
+        /// returns the message boxes' texts in order.
         /// </summary>
         public static List<string> Boxes(Action action)
         {
@@ -30,9 +31,13 @@ namespace TEMPerNTC.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (box.GetType().Name == "MessageBoxForm" && closed.Add(box))
+                    bool message = box.GetType().Name == "MessageBoxForm";
+                    if ((message || box.Modal) && closed.Add(box))
                     {
-                        texts.Add(Get<string>(box, "msgbox_text"));
+                        if (message)
+                        {
+                            texts.Add(Get<string>(box, "msgbox_text"));
+                        }
                         box.BeginInvoke(new Action(box.Close));
                     }
                 }

@@ -22,6 +22,8 @@ namespace TEMPerNTC
         int statusRadioCheked;
         bool isCF = false;
         bool isLoad = false;
+        // The unit the alarm limit boxes were filled in; a unit change in this form does not refill them.
+        bool limitsCF = false;
 
         public TEMPer_Setting()
         {
@@ -43,7 +45,8 @@ namespace TEMPerNTC
 
                 
                 txtColor.BackColor = Properties.Settings.Default.backcolor;
-                if (Properties.Settings.Default.isCF)
+                limitsCF = Properties.Settings.Default.isCF;
+                if (limitsCF)
                 {
                     tBx_setMaxAlart.Text = Convert.ToInt32(Properties.Settings.Default.maxAlart).ToString(); 
                     tBx_setMinAlart.Text = Convert.ToInt32(Properties.Settings.Default.minAlart).ToString();
@@ -245,7 +248,8 @@ namespace TEMPerNTC
                 double temp3 = 0;
                 double temp4 = 0;
                 double temp5 = 0;
-                if (Properties.Settings.Default.isCF)
+                // The limits are read in the unit they were shown in, even after the unit was changed here.
+                if (limitsCF)
                 {
                     temp = Convert.ToInt32(this.tBx_setMaxAlart.Text);
                     temp1 = Convert.ToInt32(this.tBx_setMinAlart.Text);
@@ -864,11 +868,11 @@ namespace TEMPerNTC
                 reg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
                 if (reg == null)
                     reg = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-                // Turning autorun off writes the value "False" rather than deleting the entry.
+                // Turning autorun off deletes the entry.
                 if (isAutoRun)
                     reg.SetValue(name,fileName);
                 else
-                    reg.SetValue(name, false);
+                    reg.DeleteValue(name, false);
             }
             catch (Exception e)
             {
@@ -885,11 +889,10 @@ namespace TEMPerNTC
         {
            
             // InitialDirectory is set only after the dialog has shown, so it applies the next time
-            // it opens. The designer's default FileName "openFileDialog1" is not empty, so it
-            // passes the check below even when the dialog is cancelled.
-            openFileDialog1.ShowDialog();
+            // it opens. A cancelled dialog keeps the sound that was saved.
+            DialogResult result = openFileDialog1.ShowDialog();
             openFileDialog1.InitialDirectory = Properties.Settings.Default.MusicUrl;
-            if (openFileDialog1.FileName != "")
+            if (result == DialogResult.OK && openFileDialog1.FileName != "")
             {
                 txtSound.Text = openFileDialog1.FileName;
                 Properties.Settings.Default.MusicUrl = openFileDialog1.FileName;
