@@ -92,6 +92,13 @@ namespace TEMPerNTC.Tests
             Ui.Type(email, "txtPort", "1");
             Ui.Call(email, "timer1by1Email_Tick", null, EventArgs.Empty);
             Assert.True(Ui.Pump(() => Counter == "0/1"));
+            Ui.Type(email, "txtPort", "0");
+            Ui.Call(email, "timer1by1Email_Tick", null, EventArgs.Empty);
+            Assert.True(Ui.Pump(() => Counter == "0/2"));
+            Ui.Type(email, "txtPort", "abc");
+            Assert.Empty(Ui.Boxes(() => Ui.Call(email, "btn_applyemail_Click", null, EventArgs.Empty)));
+            Ui.Call(email, "timer1by1Email_Tick", null, EventArgs.Empty);
+            Assert.False(Ui.Pump(() => Counter != "0/2", 2000));
         }
     }
 }

@@ -56,68 +56,68 @@ namespace TEMPerNTC
 
         /// <summary>
         /// Builds and sends one mail from the current text-box contents. On success it increments
-        /// ii, on any exception it increments jj, and the counter label is refreshed in either
-        /// case. The port text must parse as an integer, otherwise Convert throws before the try
-        /// block.
+        /// ii, on any exception it increments jj, a port that is no number or out of range
+        /// included, and the counter label is refreshed in either case. The counters are raised
+        /// with Interlocked, since sends started by two ticks may overlap.
         /// </summary>
         public void SendMail()
         {
             System.Net.Mail.MailMessage Message = new System.Net.Mail.MailMessage();
-            string SMTPaddress = (tbx_sendEMailName.Text.Trim() + "@" + textBox5.Text.Trim());                  //MyEmailAddress是您要发件的地址
-            string LoginPassword = tbx_sendEMailPassword.Text.Trim();  //MyEmailPassword邮件账号密码
-            string RecipientsAddress = (tbx_receviceEmailName.Text.Trim());              //ToAddress是发送的目的地址
-            string RecipientsAddress2 = tbx_receviceEmailName2.Text.Trim();              //ToAddress是发送的目的地址
-            //发送者的用户名
-            string EmailUserName = txtUserName.Text.Trim();
-            //发送端口
-            int SmtpPort = Convert.ToInt32(txtPort.Text.Trim());
-            string SMTPMail = textBox4.Text;
-            //设置发件人信息
-            Message.From = new System.Net.Mail.MailAddress(SMTPaddress);
-            //设置收件人信息
-            Message.To.Add(RecipientsAddress);
-            // The second recipient is optional and is only added when its box is not empty.
-            if (RecipientsAddress2 != null && RecipientsAddress2 != "")
-            {
-                Message.To.Add(RecipientsAddress2);
-            }
-            //邮件标题
-            string strSubject = "TEMPerNTC: " + Properties.Settings.Default.sendName;
-            Message.Subject = strSubject;
-            Message.Body = sendMessageToEmail();
-
-            //发送邮件
-            //实例化SMTP组件
-            System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
-            smtp.Host = SMTPMail;
-            smtp.Port = SmtpPort;
-            // For this host the typed port is overridden with 587 and SSL is switched on.
-            if (smtp.Host == "smtp.gmail.com")
-            {
-                smtp.Port = 587;
-                smtp.EnableSsl = true;
-            }
-            else if (smtp.Host == "smtp.msn.com" || smtp.Host == "smtp.live.cn" || smtp.Host == "smtp.163.com")
-            {
-                smtp.EnableSsl = true;
-            }
             //连接邮箱发邮件
             try
             {
+                string SMTPaddress = (tbx_sendEMailName.Text.Trim() + "@" + textBox5.Text.Trim());                  //MyEmailAddress是您要发件的地址
+                string LoginPassword = tbx_sendEMailPassword.Text.Trim();  //MyEmailPassword邮件账号密码
+                string RecipientsAddress = (tbx_receviceEmailName.Text.Trim());              //ToAddress是发送的目的地址
+                string RecipientsAddress2 = tbx_receviceEmailName2.Text.Trim();              //ToAddress是发送的目的地址
+                //发送者的用户名
+                string EmailUserName = txtUserName.Text.Trim();
+                //发送端口
+                int SmtpPort = Convert.ToInt32(txtPort.Text.Trim());
+                string SMTPMail = textBox4.Text;
+                //设置发件人信息
+                Message.From = new System.Net.Mail.MailAddress(SMTPaddress);
+                //设置收件人信息
+                Message.To.Add(RecipientsAddress);
+                // The second recipient is optional and is only added when its box is not empty.
+                if (RecipientsAddress2 != null && RecipientsAddress2 != "")
+                {
+                    Message.To.Add(RecipientsAddress2);
+                }
+                //邮件标题
+                string strSubject = "TEMPerNTC: " + Properties.Settings.Default.sendName;
+                Message.Subject = strSubject;
+                Message.Body = sendMessageToEmail();
+
+                //发送邮件
+                //实例化SMTP组件
+                System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
+                smtp.Host = SMTPMail;
+                smtp.Port = SmtpPort;
+                // For this host the typed port is overridden with 587 and SSL is switched on.
+                if (smtp.Host == "smtp.gmail.com")
+                {
+                    smtp.Port = 587;
+                    smtp.EnableSsl = true;
+                }
+                else if (smtp.Host == "smtp.msn.com" || smtp.Host == "smtp.live.cn" || smtp.Host == "smtp.163.com")
+                {
+                    smtp.EnableSsl = true;
+                }
 
                 // The mail goes out with this user name and password; UseDefaultCredentials stays
                 // unset, since Mono throws on it.
                 smtp.Credentials = new System.Net.NetworkCredential(EmailUserName, LoginPassword);
                 smtp.Send(Message);
-                ii++;
+                Interlocked.Increment(ref ii);
             }
             catch (System.Net.Mail.SmtpException)
             {
-                jj++;
+                Interlocked.Increment(ref jj);
             }
             catch (System.Exception)
             {
-                jj++;
+                Interlocked.Increment(ref jj);
             }
             finally
             {
@@ -166,7 +166,7 @@ namespace TEMPerNTC
 
         /// <summary>
         /// Persists the settings only after validation succeeds, then reloads the boxes from the
-        /// saved values. The port text must parse as an integer.
+        /// saved values.
         /// </summary>
         private void btn_applyemail_Click(object sender, EventArgs e)
         {
@@ -411,9 +411,9 @@ namespace TEMPerNTC
 
         /// <summary>
         /// Returns true only when the sender, server, recipient, password and suffix boxes are
-        /// filled in and the recipient passes validAtSym. An empty field or a recipient that fails
-        /// the check also stops all three timers and unchecks the mode boxes, so a later check may
-        /// fire their CheckedChanged handlers.
+        /// filled in, the port is a whole number and the recipient passes validAtSym. An empty
+        /// field, another port or a recipient that fails the check also stops all three timers and
+        /// unchecks the mode boxes, so a later check may fire their CheckedChanged handlers.
         /// </summary>
         private bool checkEmailInputInfo()
         {
@@ -424,6 +424,7 @@ namespace TEMPerNTC
                     tbx_receviceEmailName.Text != "" &&
                     tbx_sendEMailPassword.Text != "" &&
                     textBox5.Text != "" &&
+                    helps.jugeNumber(txtPort.Text.Trim()) == 0 &&
                     helps.validAtSym(tbx_receviceEmailName.Text.Trim()))
                 {
                     label_MSG.Text = "email running...";
