@@ -76,6 +76,20 @@ namespace TEMPerNTC.Tests
         }
 
         [Fact]
+        public void AutoLoginKeepsThePasswordEncryptedAndSignsIn()
+        {
+            Ui.Get<TextBox>(msn, "MSNpassword").Text = "secret1";
+            Ui.Get<CheckBox>(msn, "checkBox_msnAutoLogin").Checked = true;
+            Ui.Call(msn, "checkBox_msnAutoLogin_CheckedChanged", null, EventArgs.Empty);
+            Assert.True(Settings.Default.MSNAutoLogin);
+            Assert.DoesNotContain("secret1", Settings.Default.MSNpassword);
+            Ui.Get<TextBox>(msn, "MSNpassword").Text = "";
+            Ui.Call(msn, "msnautologin");
+            TreeNode root = Ui.Get<TreeView>(msn, "tVContactor").Nodes[0];
+            Assert.True(Ui.Pump(() => root.Nodes.Count == 2));
+        }
+
+        [Fact]
         public void WrongPasswordIsRefused()
         {
             Assert.Equal(new[] { "登录失败，请重新登录。" }, Ui.Boxes(() =>

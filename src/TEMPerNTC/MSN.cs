@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using DotMSN;
 using System.Threading;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace TEMPerNTC
 {
@@ -309,11 +311,12 @@ namespace TEMPerNTC
         {
             if (checkBox_msnAutoLogin.Checked)
             {
-                // Checking the box stores the name and password; unchecking clears only the
-                // password.
+                // Checking the box stores the name and the password, encrypted for the current
+                // user; unchecking clears only the password.
                 TEMPerNTC.Properties.Settings.Default.MSNAutoLogin = true;
                 TEMPerNTC.Properties.Settings.Default.MSNname = MSNname.Text.ToString();
-                TEMPerNTC.Properties.Settings.Default.MSNpassword = MSNpassword.Text.ToString();
+                TEMPerNTC.Properties.Settings.Default.MSNpassword = Convert.ToBase64String(ProtectedData.Protect(
+                    Encoding.UTF8.GetBytes(MSNpassword.Text.ToString()), null, DataProtectionScope.CurrentUser));
                 TEMPerNTC.Properties.Settings.Default.Save();
             }
             else
@@ -327,6 +330,15 @@ namespace TEMPerNTC
         {
             MSNname.Text = Properties.Settings.Default.MSNname;
             MSNpassword.Text = Properties.Settings.Default.MSNpassword;
+            try
+            {
+                MSNpassword.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(
+                    Convert.FromBase64String(MSNpassword.Text), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                // An empty password, or one saved unencrypted before, stays as it is.
+            }
             // Setting Checked from code raises no Click, so the settings are not saved again here.
             checkBox_msnAutoLogin.Checked = Properties.Settings.Default.MSNAutoLogin;
             if (Properties.Settings.Default.MSNAutoLogin)
