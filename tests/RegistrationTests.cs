@@ -59,7 +59,7 @@ namespace TEMPerNTC.Tests
         }
 
         [Fact]
-        public void WrongCodeRegistersNobody()
+        public void WrongCodeChangedMailOrResetFormRegistersNobody()
         {
             using (RegisterForm f = Open("wrongcode", "wrong@example.com"))
             {
@@ -68,21 +68,13 @@ namespace TEMPerNTC.Tests
                 Ui.Call(f, "button2_Click", null, EventArgs.Empty);
                 Assert.Equal("*邮箱验证码错误！", Ui.Get<Label>(f, "lblEmailCodeMsg").Text);
                 Assert.Null(UserInfoBLL.GetUserByLoginID("wrongcode"));
-            }
-        }
 
-        [Fact]
-        public void ChangedMailOrResetFormRegistersNobody()
-        {
-            using (RegisterForm f = Open("换了邮箱", "first@example.com"))
-            {
-                SMail.EmialCodes["first@example.com"] = "AB12";
                 Leave(f, "txtRegisterEmailCode", "AB12");
                 Leave(f, "txtRegisterEmail", "second@example.com");
                 Assert.Empty(Ui.Boxes(() => Ui.Call(f, "button2_Click", null, EventArgs.Empty)));
-                Assert.Null(UserInfoBLL.GetUserByLoginID("换了邮箱"));
+                Assert.Null(UserInfoBLL.GetUserByLoginID("wrongcode"));
 
-                Leave(f, "txtRegisterEmail", "first@example.com");
+                Leave(f, "txtRegisterEmail", "wrong@example.com");
                 Assert.True(f.blEmailCode);
                 Ui.Call(f, "button3_Click", null, EventArgs.Empty);
                 Assert.Empty(Ui.Boxes(() => Ui.Call(f, "button2_Click", null, EventArgs.Empty)));
