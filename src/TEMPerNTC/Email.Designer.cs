@@ -324,7 +324,7 @@ namespace TEMPerNTC
             resources.ApplyResources(this.checkBox_Emailenable, "checkBox_Emailenable");
             this.checkBox_Emailenable.Name = "checkBox_Emailenable";
             this.checkBox_Emailenable.UseVisualStyleBackColor = true;
-            this.checkBox_Emailenable.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBox_Emailenable.CheckedChanged += new System.EventHandler(this.checkBox_Emailenable_CheckedChanged);
             // 
             // groupBox3
             // 

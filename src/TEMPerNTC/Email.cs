@@ -14,8 +14,8 @@ namespace TEMPerNTC
         TEMPerNTC.ClassModle.RDingHelp helps = new TEMPerNTC.ClassModle.RDingHelp();
         Thread ThreadEmail = null;
         
-        int ii = 0;
-        int jj = 0;
+        int sent = 0;
+        int failed = 0;
 
         TEMPer_Setting ts = new TEMPer_Setting();
 
@@ -24,10 +24,10 @@ namespace TEMPerNTC
             InitializeComponent();
         }
 
-        public void lblText(Label lbltext,int ii,int jj)
+        public void lblText(Label lbltext,int sent,int failed)
         {
             // Shown as successes/attempts. For example, 3 sent and 1 failed shows "3/4".
-            lbltext.Text = Convert.ToString(ii)+"/"+Convert.ToString(ii+jj);
+            lbltext.Text = Convert.ToString(sent)+"/"+Convert.ToString(sent+failed);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace TEMPerNTC
         /// - 60) * 60, e.g. 90 gives 1800, and 121..179 become (i - 120) * 3600, e.g. 122 gives
         /// 7200. Anything else gives 0.
         /// </summary>
-        private int returnIntervalAllMs(int i)
+        private int returnIntervalAllSeconds(int i)
         {
             int k = 0;
             if (i <= 60)
@@ -56,7 +56,7 @@ namespace TEMPerNTC
 
         /// <summary>
         /// Builds and sends one mail from the current text-box contents. On success it increments
-        /// ii, on any exception it increments jj, a port that is no number or out of range
+        /// sent, on any exception it increments failed, a port that is no number or out of range
         /// included, and the counter label is refreshed in either case. The counters are raised
         /// with Interlocked, since sends started by two ticks may overlap.
         /// </summary>
@@ -109,22 +109,22 @@ namespace TEMPerNTC
                 // unset, since Mono throws on it.
                 smtp.Credentials = new System.Net.NetworkCredential(EmailUserName, LoginPassword);
                 smtp.Send(Message);
-                Interlocked.Increment(ref ii);
+                Interlocked.Increment(ref sent);
             }
             catch (System.Net.Mail.SmtpException)
             {
-                Interlocked.Increment(ref jj);
+                Interlocked.Increment(ref failed);
             }
             catch (System.Exception)
             {
-                Interlocked.Increment(ref jj);
+                Interlocked.Increment(ref failed);
             }
             finally
             {
                 // SendMail runs on a worker thread, so the counter label must be updated through
                 // Invoke on the form's thread.
                 ChangeText ct = new ChangeText(lblText);
-                this.Invoke(ct,lb_allmail,ii,jj);
+                this.Invoke(ct,lb_allmail,sent,failed);
             }
         }
 
@@ -145,7 +145,7 @@ namespace TEMPerNTC
             {
                 strunit = "F";
             }
-            string Body_str = tbx_say.Text.ToString() + ":  \n"
+            string Body_str = tbx_say.Text + ":  \n"
                 + TEMPer.vsensor.Time 
                 + "\nInner TEMP\nTemp:\t" + temper.lb_currentTemper.Text
                 + "\nMax:\t" + temper.lb_maxTemper.Text
@@ -170,8 +170,8 @@ namespace TEMPerNTC
         /// </summary>
         private void btn_applyemail_Click(object sender, EventArgs e)
         {
-            bool rusult = checkEmailInputInfo();
-            if (rusult)
+            bool result = checkEmailInputInfo();
+            if (result)
             {
                 Properties.Settings.Default.fromemail = tbx_sendEMailName.Text.Trim();
                 Properties.Settings.Default.fromemailpassword = tbx_sendEMailPassword.Text.Trim();
@@ -310,10 +310,10 @@ namespace TEMPerNTC
             hScrollBar_EmailInterval.Value = Properties.Settings.Default.Email_hScrollBar;
             
             hScrollBar2EmailTimerInterval();
-            progressBar_emailRemain.Maximum = returnIntervalAllMs(Properties.Settings.Default.Email_hScrollBar);
-            progressBar_emailRemain.Value = returnIntervalAllMs(Properties.Settings.Default.Email_hScrollBar);
+            progressBar_emailRemain.Maximum = returnIntervalAllSeconds(Properties.Settings.Default.Email_hScrollBar);
+            progressBar_emailRemain.Value = returnIntervalAllSeconds(Properties.Settings.Default.Email_hScrollBar);
             hScrollBar_EmailInterval.Value = Properties.Settings.Default.Email_hScrollBar;
-            label_Remain.Text = returnIntervalAllMs(Properties.Settings.Default.Email_hScrollBar).ToString();
+            label_Remain.Text = returnIntervalAllSeconds(Properties.Settings.Default.Email_hScrollBar).ToString();
 
             // Timers are started only when the restored fields pass validation. Otherwise every
             // mode is forced off.
@@ -468,13 +468,10 @@ namespace TEMPerNTC
         /// When the fields are valid, unchecking enable disables the mode group and stops all
         /// timers. When they are invalid, validation itself has already stopped them.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_Emailenable_CheckedChanged(object sender, EventArgs e)
         {
-            bool isTempOrHumi = checkEmailInputInfo();
-            bool EmailTimerIsRuning = false;
-
-            EmailTimerIsRuning = timer1by1Email.Enabled;
-            if (isTempOrHumi)
+            bool result = checkEmailInputInfo();
+            if (result)
             {
                 if (checkBox_Emailenable.Checked)
                 {
@@ -488,8 +485,6 @@ namespace TEMPerNTC
                     timerAlarmEmail.Enabled = false;
                 }
             }
-            EmailTimerIsRuning = timer1by1Email.Enabled;
-
         }
 
         private void hScrollBar_EmailInterval_Scroll(object sender, ScrollEventArgs e)
@@ -535,9 +530,8 @@ namespace TEMPerNTC
         /// </summary>
         private void timer1by1Email_Tick(object sender, EventArgs e)
         {
-            bool rusult = checkEmailInputInfo();
-            bool language = TEMPer.language;
-            if (rusult)
+            bool result = checkEmailInputInfo();
+            if (result)
             {
                 // Sending runs on a background thread so the SMTP call does not freeze the form.
                 // The thread is marked background so it does not keep the process alive on exit.
@@ -553,8 +547,7 @@ namespace TEMPerNTC
                 checkBox_AlarmSend.Checked = false;
                 checkBox_Emailenable.Checked = false;
             }
-             int maximum = 0;
-             maximum = timer1by1Email.Interval/ 1000;
+             int maximum = timer1by1Email.Interval/ 1000;
              progressBar_emailRemain.Maximum = maximum;
              progressBar_emailRemain.Value = maximum;
              label_Remain.Text = Convert.ToString(maximum);
@@ -566,14 +559,14 @@ namespace TEMPerNTC
         /// </summary>
         private void timerAlarmEmail_Tick(object sender, EventArgs e)
         {
-            bool rusult = checkEmailInputInfo();
-            if (rusult)
+            bool result = checkEmailInputInfo();
+            if (result)
             {
                 if ((TEMPer.vsensor.Temperature > Properties.Settings.Default.maxAlart) || 
                     (temper.temp > Properties.Settings.Default.showMaxAlert1) || 
                     (temper.temp1 > Properties.Settings.Default.showMaxAlert2))
                 {
-                    lb_allmail.Text = Convert.ToString(ii) + "/" + Convert.ToString(ii + jj);
+                    lb_allmail.Text = Convert.ToString(sent) + "/" + Convert.ToString(sent + failed);
                     ThreadEmail = new Thread(SendMail);     //使用线程以免卡界面
                     ThreadEmail.IsBackground = true;
                     ThreadEmail.Start();
@@ -667,8 +660,6 @@ namespace TEMPerNTC
         /// </summary>
         private void timer_1s_Tick(object sender, EventArgs e)
         {
-
-            int tempvalue = 0;
 
             if (progressBar_emailRemain.Value > 0)
             {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace TEMPerNTC
 {
     //跨线程更新邮件计数
-    public delegate void ChangeText(Label lbltext, int ii, int jj);
+    public delegate void ChangeText(Label lbltext, int sent, int failed);
 
     public static class GlobalV
     {
