@@ -50,7 +50,7 @@ namespace TEMPerNTC.Tests
             Assert.Equal(".txt", Settings.Default.filetype);
             Assert.Single(Directory.GetFiles(window.History, "*.txt"));
             Settings.Default.invaulTime = 7;
-            Ui.Call(setting, "data", null, EventArgs.Empty);
+            Ui.Call(setting, "loadSetting", null, EventArgs.Empty);
             Assert.Equal("7", Control<TextBox>("textBox_invalTime").Text);
         }
 
@@ -80,7 +80,7 @@ namespace TEMPerNTC.Tests
             Control<RadioButton>("radioButton_Fahrenheit").Checked = true;
             Click("btn_setting_OK_Click");
             Assert.Equal(40, Settings.Default.maxAlart);
-            Ui.Call(setting, "data", null, EventArgs.Empty);
+            Ui.Call(setting, "loadSetting", null, EventArgs.Empty);
             Assert.Equal("104", Control<TextBox>("tBx_setMaxAlart").Text);
             Ui.Type(setting, "tBx_setMaxAlart", "100");
             Click("btn_setting_OK_Click");
@@ -91,7 +91,7 @@ namespace TEMPerNTC.Tests
         public void CancelledSoundDialogKeepsTheSound()
         {
             Settings.Default.MusicUrl = "/sounds/alarm.wav";
-            Click("button2_Click");
+            Click("btnChoose_Click");
             Assert.Equal("/sounds/alarm.wav", Settings.Default.MusicUrl);
         }
 

@@ -142,7 +142,7 @@ namespace TEMPerNTC
             resources.ApplyResources(this.button2, "button2");
             this.button2.Name = "button2";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.data);
+            this.button2.Click += new System.EventHandler(this.loadSetting);
             // 
             // groupBox9
             // 
@@ -251,7 +251,7 @@ namespace TEMPerNTC
             resources.ApplyResources(this.button1, "button1");
             this.button1.Name = "button1";
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.data);
+            this.button1.Click += new System.EventHandler(this.loadSetting);
             // 
             // groupBox1
             // 
@@ -266,7 +266,7 @@ namespace TEMPerNTC
             resources.ApplyResources(this.btnChoose, "btnChoose");
             this.btnChoose.Name = "btnChoose";
             this.btnChoose.UseVisualStyleBackColor = true;
-            this.btnChoose.Click += new System.EventHandler(this.button2_Click);
+            this.btnChoose.Click += new System.EventHandler(this.btnChoose_Click);
             // 
             // txtSound
             // 
@@ -544,7 +544,7 @@ namespace TEMPerNTC
             // 
             resources.ApplyResources(this.txtColor, "txtColor");
             this.txtColor.Name = "txtColor";
-            this.txtColor.Click += new System.EventHandler(this.textBox1_Click);
+            this.txtColor.Click += new System.EventHandler(this.txtColor_Click);
             // 
             // lbColor
             // 
@@ -556,7 +556,7 @@ namespace TEMPerNTC
             resources.ApplyResources(this.btnColorS, "btnColorS");
             this.btnColorS.Name = "btnColorS";
             this.btnColorS.UseVisualStyleBackColor = true;
-            this.btnColorS.Click += new System.EventHandler(this.button1_Click);
+            this.btnColorS.Click += new System.EventHandler(this.btnColorS_Click);
             // 
             // tabPage6
             // 
@@ -579,7 +579,7 @@ namespace TEMPerNTC
             this.rdlan2.Name = "rdlan2";
             this.rdlan2.TabStop = true;
             this.rdlan2.UseVisualStyleBackColor = true;
-            this.rdlan2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.rdlan2.CheckedChanged += new System.EventHandler(this.rdlan2_CheckedChanged);
             // 
             // rdlan1
             // 
@@ -587,7 +587,7 @@ namespace TEMPerNTC
             this.rdlan1.Name = "rdlan1";
             this.rdlan1.TabStop = true;
             this.rdlan1.UseVisualStyleBackColor = true;
-            this.rdlan1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.rdlan1.CheckedChanged += new System.EventHandler(this.rdlan1_CheckedChanged);
             // 
             // tabPage5
             // 

@@ -14,12 +14,12 @@ namespace TEMPerNTC
     {
         RDingHelp helps = new RDingHelp();
         public TEMPer temper2 = null;
-        private int i = 0;
+        private int languageLoading = 0;
         private String sFolder = Properties.Settings.Default.sPath;
         private String fileTypes = Properties.Settings.Default.filetype;
 
         Curve curvedata;
-        int statusRadioCheked;
+        int statusRadioChecked;
         bool isCF = false;
         bool isLoad = false;
         // The unit the alarm limit boxes were filled in; a unit change in this form does not refill them.
@@ -31,12 +31,12 @@ namespace TEMPerNTC
         }
 
         //加载设置信息
-        public void data(object sender, EventArgs e)
+        public void loadSetting(object sender, EventArgs e)
         {
-                // Setting i to 1 lets the language radio handlers skip the change raised when
-                // checkedLanguage sets a button during loading, so loading does not switch the
-                // language and close the form.
-                i = 1;
+                // Setting languageLoading to 1 lets the language radio handlers skip the change
+                // raised when checkedLanguage sets a button during loading, so loading does not
+                // switch the language and close the form.
+                languageLoading = 1;
                 initSetting(sFolder);    //绑定历史记录
                 txtouter.Text = temper2.xiaozhuntemp.ToString();
                 txtouter1.Text = temper2.xiaozhuntemp1.ToString();
@@ -73,7 +73,7 @@ namespace TEMPerNTC
                 txt_backcolor.BackColor = Properties.Settings.Default.backcolor;
                 // filesizenumber is stored as one more than the number shown;
                 // btn_savefilenumber_Click adds the 1 back, e.g. a stored 11 is shown as 10.
-                tbx_filesizenumber.Text = (Convert.ToInt32(Properties.Settings.Default.filesizenumber.ToString())-1).ToString();
+                tbx_filesizenumber.Text = (Properties.Settings.Default.filesizenumber-1).ToString();
                 textBox_invalTime.Text = Properties.Settings.Default.invaulTime.ToString();  //绑定时间
                 checkBox1.Checked = Properties.Settings.Default.systemStar;
                 txtSizeNum.Text = Properties.Settings.Default.CurveSizeNum.ToString(); //绑定曲线个数
@@ -95,7 +95,7 @@ namespace TEMPerNTC
         private void TEMPer_Setting_Load(object sender, EventArgs e)
         {
 
-            data(null,null);
+            loadSetting(null,null);
             // Device firmware strings containing "TEMPerNTCM12" hide the second probe's
             // calibration box, its button and the second alert group.
             if (Properties.Settings.Default.fversion.Contains("TEMPerNTCM12"))
@@ -131,7 +131,7 @@ namespace TEMPerNTC
             {
                 if (Convert.ToInt32(this.tbx_filesizenumber.Text.Trim()) > 0 && Convert.ToInt32(this.textBox_invalTime.Text.Trim()) > 0 && Convert.ToInt32(this.txtSizeNum.Text.Trim()) > 0)
                 {
-                    // Stored as input + 1, matching the -1 applied when data loads the value.
+                    // Stored as input + 1, matching the -1 applied when loadSetting loads the value.
                     Properties.Settings.Default.filesizenumber = Convert.ToInt32(this.tbx_filesizenumber.Text.Trim()) + 1;
                     Properties.Settings.Default.invaulTime = Convert.ToInt32(this.textBox_invalTime.Text.Trim());
                     Properties.Settings.Default.CurveSizeNum = Convert.ToInt32(this.txtSizeNum.Text.Trim());
@@ -159,7 +159,7 @@ namespace TEMPerNTC
             {
                 // "Please enter a number" appears only when both the file count and the interval
                 // fail jugeNumber; every other failure gets the generic message.
-                if (helps.jugeNumber(this.tbx_filesizenumber.Text.ToString()) == 1 && helps.jugeNumber(this.textBox_invalTime.Text.ToString()) == 1)
+                if (helps.jugeNumber(this.tbx_filesizenumber.Text) == 1 && helps.jugeNumber(this.textBox_invalTime.Text) == 1)
                 {
                     if (Properties.Settings.Default.utils == 1)
                     {
@@ -220,62 +220,56 @@ namespace TEMPerNTC
             // every switch; the one for the newly checked button runs last and decides the stored
             // values.
             fileTypes = ".csv";
-            statusRadioCheked = 0;
-            Properties.Settings.Default.radioCheked = statusRadioCheked;
+            statusRadioChecked = 0;
+            Properties.Settings.Default.radioCheked = statusRadioChecked;
             Properties.Settings.Default.Save();
         }
 
         private void radioButton_txt_CheckedChanged(object sender, EventArgs e)
         {
             fileTypes = ".txt";
-            statusRadioCheked = 1;
-            Properties.Settings.Default.radioCheked = statusRadioCheked;
+            statusRadioChecked = 1;
+            Properties.Settings.Default.radioCheked = statusRadioChecked;
             Properties.Settings.Default.Save();
         }
 
         private void btn_setting_OK_Click(object sender, EventArgs e)
         {
-            if (helps.jugeNumber(this.tBx_setMaxAlart.Text.ToString()) == 0
-                && helps.jugeNumber(this.tBx_setMinAlart.Text.ToString()) == 0
-                && helps.jugeNumber(this.txt_Max_1.Text.ToString()) == 0
-                && helps.jugeNumber(this.txt_Max_2.Text.ToString()) == 0
-                 && helps.jugeNumber(this.txt_Min_1.Text.ToString()) == 0
-                 && helps.jugeNumber(this.txt_Min_2.Text.ToString()) == 0)
+            if (helps.jugeNumber(this.tBx_setMaxAlart.Text) == 0
+                && helps.jugeNumber(this.tBx_setMinAlart.Text) == 0
+                && helps.jugeNumber(this.txt_Max_1.Text) == 0
+                && helps.jugeNumber(this.txt_Max_2.Text) == 0
+                 && helps.jugeNumber(this.txt_Min_1.Text) == 0
+                 && helps.jugeNumber(this.txt_Min_2.Text) == 0)
             {
-                double temp = 0;
-                double temp1 = 0;
-                double temp2 = 0;
-                double temp3 = 0;
-                double temp4 = 0;
-                double temp5 = 0;
+                double maxAlert = 0;
+                double minAlert = 0;
+                double maxAlert1 = 0;
+                double maxAlert2 = 0;
+                double minAlert1 = 0;
+                double minAlert2 = 0;
                 // The limits are read in the unit they were shown in, even after the unit was changed here.
                 if (limitsCF)
                 {
-                    temp = Convert.ToInt32(this.tBx_setMaxAlart.Text);
-                    temp1 = Convert.ToInt32(this.tBx_setMinAlart.Text);
-                    temp2 = Convert.ToInt32(this.txt_Max_1.Text);
-                    temp3 = Convert.ToInt32(this.txt_Max_2.Text);
-                    temp4 = Convert.ToInt32(this.txt_Min_1.Text);
-                    temp5 = Convert.ToInt32(this.txt_Min_2.Text);
+                    maxAlert = Convert.ToInt32(this.tBx_setMaxAlart.Text);
+                    minAlert = Convert.ToInt32(this.tBx_setMinAlart.Text);
+                    maxAlert1 = Convert.ToInt32(this.txt_Max_1.Text);
+                    maxAlert2 = Convert.ToInt32(this.txt_Max_2.Text);
+                    minAlert1 = Convert.ToInt32(this.txt_Min_1.Text);
+                    minAlert2 = Convert.ToInt32(this.txt_Min_2.Text);
                 }
                 else
                 {
                     // Fahrenheit input is changed back to Celsius before saving, e.g. (100 - 32) / 1.8
                     // = 37.78. The round trip through the integer text box can shift the stored value
                     // by a fraction of a degree.
-                    temp = (Convert.ToInt32(this.tBx_setMaxAlart.Text) - 32) / 1.8;
-                    temp1 = (Convert.ToInt32(this.tBx_setMinAlart.Text) - 32) / 1.8;
-                    temp2 = (Convert.ToInt32(this.txt_Max_1.Text) - 32) / 1.8;
-                    temp3 = (Convert.ToInt32(this.txt_Max_2.Text) - 32) / 1.8;
-                    temp4 = (Convert.ToInt32(this.txt_Min_1.Text) - 32) / 1.8;
-                    temp5 = (Convert.ToInt32(this.txt_Min_2.Text) - 32) / 1.8;
+                    maxAlert = (Convert.ToInt32(this.tBx_setMaxAlart.Text) - 32) / 1.8;
+                    minAlert = (Convert.ToInt32(this.tBx_setMinAlart.Text) - 32) / 1.8;
+                    maxAlert1 = (Convert.ToInt32(this.txt_Max_1.Text) - 32) / 1.8;
+                    maxAlert2 = (Convert.ToInt32(this.txt_Max_2.Text) - 32) / 1.8;
+                    minAlert1 = (Convert.ToInt32(this.txt_Min_1.Text) - 32) / 1.8;
+                    minAlert2 = (Convert.ToInt32(this.txt_Min_2.Text) - 32) / 1.8;
                 }
-                double maxa = Convert.ToDouble(temp);
-                double mina = Convert.ToDouble(temp1);
-                double sa = Convert.ToDouble(temp2);
-                double sa1 = Convert.ToDouble(temp4);
-                double sa2 = Convert.ToDouble(temp3);
-                double sa3 = Convert.ToDouble(temp5);
                 try
                 {
                     if (tBx_setMaxAlart.Text.Trim() == ""
@@ -294,9 +288,9 @@ namespace TEMPerNTC
                             MessageBox.Show("内容不能为空。");
                         }
                     }
-                    else if (maxa <= mina
-                        || sa < sa1
-                        || sa2 < sa3
+                    else if (maxAlert <= minAlert
+                        || maxAlert1 < minAlert1
+                        || maxAlert2 < minAlert2
                         )
                     {
                         if (Properties.Settings.Default.utils == 0)
@@ -318,12 +312,12 @@ namespace TEMPerNTC
                         {
                             Properties.Settings.Default.IsStartAlart = false;
                         }
-                        Properties.Settings.Default.maxAlart = maxa;
-                        Properties.Settings.Default.minAlart = mina;
-                        Properties.Settings.Default.showMaxAlert1 = sa;
-                        Properties.Settings.Default.showMinAlert1 = sa1;
-                        Properties.Settings.Default.showMaxAlert2 = sa2;
-                        Properties.Settings.Default.showMinAlert2 = sa3;
+                        Properties.Settings.Default.maxAlart = maxAlert;
+                        Properties.Settings.Default.minAlart = minAlert;
+                        Properties.Settings.Default.showMaxAlert1 = maxAlert1;
+                        Properties.Settings.Default.showMinAlert1 = minAlert1;
+                        Properties.Settings.Default.showMaxAlert2 = maxAlert2;
+                        Properties.Settings.Default.showMinAlert2 = minAlert2;
                         Properties.Settings.Default.Save();
                         if (Properties.Settings.Default.utils == 1)
                         {
@@ -342,8 +336,8 @@ namespace TEMPerNTC
                     ey.ToString();
                 }
             }
-            else if (helps.jugeNumber(this.tBx_setMaxAlart.Text.ToString()) == 1
-                && helps.jugeNumber(this.tBx_setMinAlart.Text.ToString()) == 1)
+            else if (helps.jugeNumber(this.tBx_setMaxAlart.Text) == 1
+                && helps.jugeNumber(this.tBx_setMinAlart.Text) == 1)
             {
                 if (Properties.Settings.Default.utils == 1)
                 {
@@ -378,15 +372,15 @@ namespace TEMPerNTC
                 // range-checked.
                 if (Convert.ToInt32(btn.Tag) == 0)
                 {
-                    str = tbx_calibration.Text.ToString();
+                    str = tbx_calibration.Text;
                 }
                 else if (Convert.ToInt32(btn.Tag) == 1)
                 {
-                    str = txtouter.Text.ToString();
+                    str = txtouter.Text;
                 }
                 else if (Convert.ToInt32(btn.Tag) == 2)
                 {
-                    str = txtouter1.Text.ToString();
+                    str = txtouter1.Text;
                 }
             // Text of a TextBox is never null, so this check always passes.
             if (this.tbx_calibration.Text != null)
@@ -451,95 +445,95 @@ namespace TEMPerNTC
                             UInt64 readlen = 0;
                             if (Convert.ToInt32(btn.Tag) == 0)
                             {
-                                if (Convert.ToDouble(this.tbx_calibration.Text.ToString()) < 0)
+                                if (Convert.ToDouble(this.tbx_calibration.Text) < 0)
                                 {
                                     // A negative offset is scaled by 16 and stored as its
                                     // two's-complement byte, e.g. -1.5 * 16 = -24, and 256 + (-24)
                                     // = 232 (0xE8). Convert.ToSByte throws if the scaled value
                                     // leaves -128..127.
-                                    send1[5] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.tbx_calibration.Text.ToString())*16)));
+                                    send1[5] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.tbx_calibration.Text)*16)));
                                 }
                                 else
                                 {
                                     // A positive offset is scaled by 16 without an added 256, e.g.
                                     // 2 * 16 = 32 (0x20); Convert.ToByte rounds fractional results
                                     // and throws above 255.
-                                    send1[5] = Convert.ToByte((Convert.ToDouble(this.tbx_calibration.Text.ToString()))*16);
+                                    send1[5] = Convert.ToByte((Convert.ToDouble(this.tbx_calibration.Text))*16);
                                 }
 
                                 if (Convert.ToDouble(this.txtouter.Text) < 0)
                                 {
                                     // The probe offsets are scaled by 10 rather than 16, e.g. -0.5
                                     // * 10 = -5, giving 256 - 5 = 251 (0xFB).
-                                    send1[6] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter.Text.ToString())*10)));
+                                    send1[6] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter.Text)*10)));
                                 }
                                 else
                                 {
-                                    send1[6] = Convert.ToByte((Convert.ToDouble(this.txtouter.Text.ToString()))*10);
+                                    send1[6] = Convert.ToByte((Convert.ToDouble(this.txtouter.Text))*10);
                                 }
                                 if (Convert.ToDouble(this.txtouter1.Text) < 0)
                                 {
-                                    send1[7] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter1.Text.ToString())*10)));
+                                    send1[7] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter1.Text)*10)));
                                 }
                                 else
                                 {
-                                    send1[7] = Convert.ToByte((Convert.ToDouble(this.txtouter1.Text.ToString()))*10);
+                                    send1[7] = Convert.ToByte((Convert.ToDouble(this.txtouter1.Text))*10);
                                 }
                             }
                             else if (Convert.ToInt32(btn.Tag) == 1)
                             {
-                                if (Convert.ToDouble(this.tbx_calibration.Text.ToString()) < 0)
+                                if (Convert.ToDouble(this.tbx_calibration.Text) < 0)
                                 {
-                                    send1[5] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.tbx_calibration.Text.ToString()) * 16)));
+                                    send1[5] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.tbx_calibration.Text) * 16)));
                                 }
                                 else
                                 {
-                                    send1[5] = Convert.ToByte((Convert.ToDouble(this.tbx_calibration.Text.ToString())) * 16);
+                                    send1[5] = Convert.ToByte((Convert.ToDouble(this.tbx_calibration.Text)) * 16);
                                 }
 
                                 if (Convert.ToDouble(this.txtouter.Text) < 0)
                                 {
-                                    send1[6] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter.Text.ToString()) * 10)));
+                                    send1[6] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter.Text) * 10)));
                                 }
                                 else
                                 {
-                                    send1[6] = Convert.ToByte((Convert.ToDouble(this.txtouter.Text.ToString())) * 10);
+                                    send1[6] = Convert.ToByte((Convert.ToDouble(this.txtouter.Text)) * 10);
                                 }
                                 if (Convert.ToDouble(this.txtouter1.Text) < 0)
                                 {
-                                    send1[7] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter1.Text.ToString()) * 10)));
+                                    send1[7] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter1.Text) * 10)));
                                 }
                                 else
                                 {
-                                    send1[7] = Convert.ToByte((Convert.ToDouble(this.txtouter1.Text.ToString())) * 10);
+                                    send1[7] = Convert.ToByte((Convert.ToDouble(this.txtouter1.Text)) * 10);
                                 }
                             }
                             else if (Convert.ToInt32(btn.Tag) == 2)
                             {
-                                if (Convert.ToDouble(this.tbx_calibration.Text.ToString()) < 0)
+                                if (Convert.ToDouble(this.tbx_calibration.Text) < 0)
                                 {
-                                    send1[5] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.tbx_calibration.Text.ToString()) * 16)));
+                                    send1[5] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.tbx_calibration.Text) * 16)));
                                 }
                                 else
                                 {
-                                    send1[5] = Convert.ToByte((Convert.ToDouble(this.tbx_calibration.Text.ToString())) * 16);
+                                    send1[5] = Convert.ToByte((Convert.ToDouble(this.tbx_calibration.Text)) * 16);
                                 }
 
                                 if (Convert.ToDouble(this.txtouter.Text) < 0)
                                 {
-                                    send1[6] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter.Text.ToString()) * 10)));
+                                    send1[6] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter.Text) * 10)));
                                 }
                                 else
                                 {
-                                    send1[6] = Convert.ToByte((Convert.ToDouble(this.txtouter.Text.ToString())) * 10);
+                                    send1[6] = Convert.ToByte((Convert.ToDouble(this.txtouter.Text)) * 10);
                                 }
                                 if (Convert.ToDouble(this.txtouter1.Text) < 0)
                                 {
-                                    send1[7] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter1.Text.ToString()) * 10)));
+                                    send1[7] = Convert.ToByte(256 + (Convert.ToSByte(Convert.ToDouble(this.txtouter1.Text) * 10)));
                                 }
                                 else
                                 {
-                                    send1[7] = Convert.ToByte((Convert.ToDouble(this.txtouter1.Text.ToString())) * 10);
+                                    send1[7] = Convert.ToByte((Convert.ToDouble(this.txtouter1.Text)) * 10);
                                 }
                             }
 
@@ -566,7 +560,7 @@ namespace TEMPerNTC
                                     if (buffer[4] == 0x55)
                                     {
                                         TEMPer.Cal = true;
-                                        Properties.Settings.Default.TCalibration = Convert.ToDouble(this.tbx_calibration.Text.ToString());
+                                        Properties.Settings.Default.TCalibration = Convert.ToDouble(this.tbx_calibration.Text);
                                         Properties.Settings.Default.Save();
                                         temper2.xiaozhuntemp = Convert.ToDouble(txtouter.Text);
                                         temper2.xiaozhuntemp1 = Convert.ToDouble(txtouter1.Text);
@@ -611,10 +605,10 @@ namespace TEMPerNTC
         }
 
         /// <summary>
-        /// Saves the colour and sets TEMPer.color so the main window can pick it up; textBox1_Click
+        /// Saves the colour and sets TEMPer.color so the main window can pick it up; txtColor_Click
         /// does the same.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnColorS_Click(object sender, EventArgs e)
         {
             if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -654,7 +648,7 @@ namespace TEMPerNTC
         /// Clears series 0..n-1 on both charts using the series count of axTChart1, so axTChart2
         /// must have at least as many series.
         /// </summary>
-        public  void ClearCruve()
+        public  void ClearCurve()
         {
             int n = temper2.curvedata.axTChart1.SeriesCount;
 
@@ -670,7 +664,7 @@ namespace TEMPerNTC
             // sets isLoad. Later changes clear the charts so readings in two units are not mixed.
             if (isLoad)
             {
-                ClearCruve();
+                ClearCurve();
             }
             else
             {
@@ -686,7 +680,7 @@ namespace TEMPerNTC
         {
             if (isLoad)
             {
-                ClearCruve();
+                ClearCurve();
             }
             else
             {
@@ -697,7 +691,7 @@ namespace TEMPerNTC
             Properties.Settings.Default.Save();
         }
 
-        private void textBox1_Click(object sender, EventArgs e)
+        private void txtColor_Click(object sender, EventArgs e)
         {
             if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -709,13 +703,14 @@ namespace TEMPerNTC
             }
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void rdlan1_CheckedChanged(object sender, EventArgs e)
         {
             if (rdlan1.Checked)
             {
-                // i is 1 only for the first change after data runs; that change is treated as
-                // coming from loading, and i is reset so the next user click goes through.
-                if (i != 1)
+                // languageLoading is 1 only for the first change after loadSetting runs; that
+                // change is treated as coming from loading, and it is reset so the next user click
+                // goes through.
+                if (languageLoading != 1)
                 {
                     // Other MDI child forms are closed before the language is applied. MdiParent
                     // must be set, or this throws.
@@ -735,7 +730,7 @@ namespace TEMPerNTC
                 }
                 else
                 {
-                    i = 0;
+                    languageLoading = 0;
                 }
 
             }
@@ -746,22 +741,20 @@ namespace TEMPerNTC
         /// </summary>
         public void CloseForm()
         {
-            Form f;
             Form[] myforms = this.MdiParent.MdiChildren;
-            foreach (Form f1 in myforms)
+            foreach (Form f in myforms)
             {
-                f = f1;
                 if (f != this && f != null)
                 {
                     f.Close();
                 }
             }
         }
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void rdlan2_CheckedChanged(object sender, EventArgs e)
         {
             if (rdlan2.Checked)
             {
-                if (i != 1)
+                if (languageLoading != 1)
                 {
                     CloseForm();
                     Garvoria.LanguageLibrary.SetLanguage.SetLang("en-US", this, typeof(TEMPer_Setting));
@@ -777,7 +770,7 @@ namespace TEMPerNTC
                 }
                 else
                 {
-                    i = 0;
+                    languageLoading = 0;
                 }
             }
         }
@@ -874,9 +867,8 @@ namespace TEMPerNTC
                 else
                     reg.DeleteValue(name, false);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                String error = e.Message.ToString();
             }
             finally
             {
@@ -885,7 +877,7 @@ namespace TEMPerNTC
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnChoose_Click(object sender, EventArgs e)
         {
            
             // InitialDirectory is set only after the dialog has shown, so it applies the next time
