@@ -44,7 +44,7 @@ namespace TEMPerNTC.Tests
                 {
                     Ui.Call(f, "button1_Click", null, EventArgs.Empty);
                     Ui.Pump(() => Ui.Get<Button>(f, "button1").Enabled);
-                    Leave(f, "txtRegisterEmailCode", SMail.EmialCodes["member@example.com"]);
+                    Leave(f, "txtRegisterEmailCode", SMail.EmailCodes["member@example.com"]);
                     Ui.Call(f, "button2_Click", null, EventArgs.Empty);
                 });
                 Assert.Equal(new[] { "邮件已发出，注意及时查收!过期时间10分钟", "注册成功！" }, boxes);
@@ -63,7 +63,7 @@ namespace TEMPerNTC.Tests
         {
             using (RegisterForm f = Open("wrongcode", "wrong@example.com"))
             {
-                SMail.EmialCodes["wrong@example.com"] = "AB12";
+                SMail.EmailCodes["wrong@example.com"] = "AB12";
                 Leave(f, "txtRegisterEmailCode", "ab12");
                 Ui.Call(f, "button2_Click", null, EventArgs.Empty);
                 Assert.Equal("*邮箱验证码错误！", Ui.Get<Label>(f, "lblEmailCodeMsg").Text);
@@ -87,7 +87,7 @@ namespace TEMPerNTC.Tests
         {
             using (RegisterForm f = Open("断线会员", "lost@example.com"))
             {
-                SMail.EmialCodes["lost@example.com"] = "AB12";
+                SMail.EmailCodes["lost@example.com"] = "AB12";
                 Leave(f, "txtRegisterEmailCode", "AB12");
                 Db.Run(c => c.ExecuteNonQuery(), "RENAME TABLE roles TO roles_away");
                 try

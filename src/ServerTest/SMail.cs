@@ -8,12 +8,12 @@ using System.Text;
 namespace ServerTest.ADL
 {
     /// <summary>
-    /// Sends one HTML mail through the SMTP server host (port 25) as user. EmialCodes holds the
+    /// Sends one HTML mail through the SMTP server host (port 25) as user. EmailCodes holds the
     /// registration code last sent to each address.
     /// </summary>
     public class SMail
     {
-        public static Dictionary<string, string> EmialCodes = new Dictionary<string, string>();
+        public static Dictionary<string, string> EmailCodes = new Dictionary<string, string>();
         private SmtpClient client;
         private NetworkCredential login;
         private string[] values;

@@ -29,7 +29,7 @@ namespace TEMPerHUM
         /// The domain part is either dotted labels ending in a 2 to 4 letter suffix, or a bracketed
         /// numeric form with an optional closing bracket.
         /// </summary>
-        private string strRegexEmial = @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
+        private string strRegexEmail = @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
         private int i = 0;
         private bool bl = false;
         public bool blLoginId;
@@ -253,7 +253,7 @@ namespace TEMPerHUM
         #endregion
 
         #region 验证邮箱
-        public bool CheckedEmial()
+        public bool CheckedEmail()
         {
             blEmail = false;
             string RegisterEmail = this.txtRegisterEmail.Text.Trim();
@@ -265,14 +265,14 @@ namespace TEMPerHUM
                     this.lblEmialMsg.Text = "*Please enter the mailbox";
                 this.lblEmialMsg.ForeColor = Color.Red;
             }
-            else if (Regex.IsMatch(RegisterEmail, strRegexEmial))
+            else if (Regex.IsMatch(RegisterEmail, strRegexEmail))
             {
                 this.lblEmialMsg.Text = "✔";
                 this.lblEmialMsg.ForeColor = Color.Green;
                 blEmail = true;
                 // A code already typed is checked again, against the address as it is now.
                 if (this.txtRegisterEmailCode.Text.Trim() != "")
-                    CheckedEmialCode();
+                    CheckedEmailCode();
             }
             else
             {
@@ -291,11 +291,11 @@ namespace TEMPerHUM
         /// The code is looked up by the current, trimmed e-mail text. If the address is changed
         /// after sending, a correct code reports "not sent or expired".
         /// </summary>
-        public bool CheckedEmialCode()
+        public bool CheckedEmailCode()
         {
             blEmailCode = false;
-            string RegisterEmail = this.txtRegisterEmailCode.Text.Trim();
-            if (RegisterEmail == "" || RegisterEmail == null)
+            string RegisterEmailCode = this.txtRegisterEmailCode.Text.Trim();
+            if (RegisterEmailCode == "" || RegisterEmailCode == null)
             {
                 if (Properties.Settings.Default.utils == 0)
                     this.lblEmailCodeMsg.Text = "*请输入邮箱注册代码";
@@ -305,12 +305,12 @@ namespace TEMPerHUM
             }
             else
             {
-                if (SMail.EmialCodes.ContainsKey(this.txtRegisterEmail.Text.Trim()))
+                if (SMail.EmailCodes.ContainsKey(this.txtRegisterEmail.Text.Trim()))
                 {
-                    string emailcode = SMail.EmialCodes[this.txtRegisterEmail.Text.Trim()];  
+                    string emailcode = SMail.EmailCodes[this.txtRegisterEmail.Text.Trim()];  
                     // The comparison is ordinal and case-sensitive, so a code containing "G" does
                     // not match "g".
-                    if (RegisterEmail.Equals(emailcode))
+                    if (RegisterEmailCode.Equals(emailcode))
                     {
                         this.lblEmailCodeMsg.Text = "✔";
                         this.lblEmailCodeMsg.ForeColor = Color.Green;
@@ -369,12 +369,12 @@ namespace TEMPerHUM
 
         private void txtRegisterEmail_Leave(object sender, EventArgs e)//验证邮箱
         {
-            CheckedEmial();
+            CheckedEmail();
         }
 
         #region 更改控件的属性
-        public delegate void ChangBtnEnable(Control control,bool bl);
-        public void ChangEnable(Control control, bool bl)
+        public delegate void ChangeBtnEnable(Control control,bool bl);
+        public void ChangeEnable(Control control, bool bl)
         {
             control.Enabled = bl;
         }
@@ -383,7 +383,7 @@ namespace TEMPerHUM
 
         #region 更改Timer的状态
         public delegate void StartTimer();
-        public void ChangTimerEnabled()
+        public void ChangeTimerEnabled()
         {
             //启动计时
             timer1.Enabled = true;
@@ -393,32 +393,32 @@ namespace TEMPerHUM
 
         #region 发送邮箱代码
 
-        SMail smial;
+        SMail smail;
         /// <summary>
         /// Runs on the background thread started by button1_Click, so the timer and button1 are
         /// changed only through Invoke. Its final step always re-enables button1, whether the send
         /// succeeded or failed.
         /// </summary>
-        public void SendEmialCode()
+        public void SendEmailCode()
         {
             // The account's password is the RegisterMailPassword setting of the program's config file.
-            smial = new SMail("mail.obtafen.example", "test11@obtafen.example", ConfigurationManager.AppSettings["RegisterMailPassword"]);
+            smail = new SMail("mail.obtafen.example", "test11@obtafen.example", ConfigurationManager.AppSettings["RegisterMailPassword"]);
             string title = "";
             if (Properties.Settings.Default.utils == 0)
                 title = "欢迎注册ObtaFen温度采集系列系统";
             else
                 title = "The Welcome Registration ObtaFen temperature acquisition Series";
             string msgcontain = "";
-            string emialcode = GetEmialCode();
+            string emailcode = GetEmailCode();
             if (Properties.Settings.Default.utils == 0)
             {
-                msgcontain = msgcontain + "<div align='center'>尊敬的用户：<br/>您的邮箱注册代码为：" + emialcode;
+                msgcontain = msgcontain + "<div align='center'>尊敬的用户：<br/>您的邮箱注册代码为：" + emailcode;
                 msgcontain += "<br/>本邮件由ObtaFen温度采集系列系统自动发出，请勿直接回复！";
                 msgcontain += "<br/>公司网站:http://www.obtafen.example</div>";
             }
             else
             {
-                msgcontain = msgcontain + "<div align='center'>Dear user:<br/> your mailbox registration code:" + emialcode;
+                msgcontain = msgcontain + "<div align='center'>Dear user:<br/> your mailbox registration code:" + emailcode;
                 msgcontain += "<br/>The the Mail Series system temperature acquisition by ObtaFen automatically issued, do not reply directly!";
                 msgcontain += "<br/>Company Website:http://www.obtafen.example</div>";
             }
@@ -428,22 +428,22 @@ namespace TEMPerHUM
                               title, "ObtaFen",
                               "",
                                msgcontain};
-            smial.SetmsgUn(strValue);
-            smial.Login();
-            bool blSend = smial.SendMails();
+            smail.SetmsgUn(strValue);
+            smail.Login();
+            bool blSend = smail.SendMails();
             if (blSend)
             {
                 // A repeated send to the same address replaces the stored code, so only the newest
                 // code is accepted.
-                bool blContain = SMail.EmialCodes.ContainsKey(this.txtRegisterEmail.Text.Trim());
+                bool blContain = SMail.EmailCodes.ContainsKey(this.txtRegisterEmail.Text.Trim());
 
                 if (blContain)
                 {
-                    SMail.EmialCodes[this.txtRegisterEmail.Text.Trim()] = emialcode;
+                    SMail.EmailCodes[this.txtRegisterEmail.Text.Trim()] = emailcode;
                 }
                 else
                 {
-                   SMail.EmialCodes.Add(this.txtRegisterEmail.Text.Trim(), emialcode);
+                   SMail.EmailCodes.Add(this.txtRegisterEmail.Text.Trim(), emailcode);
                 }
 
                 // The timer is started only if it is not already running. A second send within the
@@ -451,7 +451,7 @@ namespace TEMPerHUM
                 // first send's deadline.
                 if (!this.timer1.Enabled)
                 {
-                    StartTimer ldstart = new StartTimer(ChangTimerEnabled);
+                    StartTimer ldstart = new StartTimer(ChangeTimerEnabled);
                     if (this.IsHandleCreated) this.Invoke(ldstart);
                 }
 
@@ -469,7 +469,7 @@ namespace TEMPerHUM
                     MessageBox.Show("Send an e-mail, check the mailbox is correct");
             }
 
-            ChangBtnEnable ld = new ChangBtnEnable(ChangEnable);
+            ChangeBtnEnable ld = new ChangeBtnEnable(ChangeEnable);
             if (this.IsHandleCreated)
                 this.Invoke(ld, new object[] {button1,true});
             
@@ -482,7 +482,7 @@ namespace TEMPerHUM
         /// Each of the 4 characters is drawn from a table of 40 entries. A random 32-bit value is
         /// taken modulo 40, for example 4000000005 % 40 = 5.
         /// </summary>
-        public string GetEmialCode()
+        public string GetEmailCode()
         {
             string str = "";
             // Some entries repeat, and the characters "1", "F", "0" and "O" appear more than once,
@@ -510,7 +510,7 @@ namespace TEMPerHUM
         /// Only the text boxes are cleared. The validation flags, the labels and the gender choice
         /// keep their values.
         /// </summary>
-        public void CleareText()
+        public void ClearText()
         {
             this.txtRegisterCompanyName.Clear();
             this.txtRegisterEmail.Clear();
@@ -527,7 +527,7 @@ namespace TEMPerHUM
         }
 
         /// <summary>
-        /// A send needs a valid address. button1 stays disabled until SendEmialCode re-enables it,
+        /// A send needs a valid address. button1 stays disabled until SendEmailCode re-enables it,
         /// which prevents a second send thread from starting while one is running.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
@@ -535,7 +535,7 @@ namespace TEMPerHUM
             if (blEmail)
             {
                 this.button1.Enabled = false;
-                Thread thread = new Thread(SendEmialCode);
+                Thread thread = new Thread(SendEmailCode);
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -551,7 +551,7 @@ namespace TEMPerHUM
 
         private void txtRegisterEmailCode_Leave(object sender, EventArgs e)//验证邮箱代码
         {
-            CheckedEmialCode();
+            CheckedEmailCode();
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace TEMPerHUM
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)//邮箱验证代码过期
         {
-            SMail.EmialCodes.Clear();
+            SMail.EmailCodes.Clear();
             timer1.Enabled = false;
             if (Properties.Settings.Default.utils == 0)
                 this.lblEmailCodeMsg.Text = "*发送的邮箱验证代码已过期！";
@@ -600,9 +600,9 @@ namespace TEMPerHUM
                     int num = UserInfoBLL.AddUser(user);
                     if (num > 0)
                     {
-                        SMail.EmialCodes.Clear();
+                        SMail.EmailCodes.Clear();
                         this.timer1.Enabled = false;
-                        CleareText();//清空信息
+                        ClearText();//清空信息
                         this.blLoginId = false;
                         this.blLoginPwd = false;
                         this.blLoginPwds = false;
@@ -642,13 +642,13 @@ namespace TEMPerHUM
                 // invalid field.
                 if (!blEmailCode)
                 {
-                    CheckedEmialCode();
+                    CheckedEmailCode();
                     this.txtRegisterEmailCode.Focus();
                     this.txtRegisterEmailCode.SelectAll();
                 }
                 if (!blEmail)
                 {
-                    CheckedEmial();
+                    CheckedEmail();
                     this.txtRegisterEmail.Focus();
                     this.txtRegisterEmail.SelectAll();
                 }
@@ -702,7 +702,7 @@ namespace TEMPerHUM
         /// </summary>
         private void button3_Click(object sender, EventArgs e)//重置
         {
-            CleareText();
+            ClearText();
             this.blLoginId = false;
             this.blLoginPwd = false;
             this.blLoginPwds = false;
@@ -711,12 +711,12 @@ namespace TEMPerHUM
         }
 
         /// <summary>
-        /// The stored codes are held in the static SMail.EmialCodes, not per form, so they are
+        /// The stored codes are held in the static SMail.EmailCodes, not per form, so they are
         /// cleared on closing to keep them from outliving this dialog.
         /// </summary>
         private void RegisterForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            SMail.EmialCodes.Clear();
+            SMail.EmailCodes.Clear();
         }
     }
 }
