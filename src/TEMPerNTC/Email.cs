@@ -424,7 +424,7 @@ namespace TEMPerNTC
                     tbx_receviceEmailName.Text != "" &&
                     tbx_sendEMailPassword.Text != "" &&
                     textBox5.Text != "" &&
-                    helps.jugeNumber(txtPort.Text.Trim()) == 0 &&
+                    helps.judgeNumber(txtPort.Text.Trim()) == 0 &&
                     helps.validAtSym(tbx_receviceEmailName.Text.Trim()))
                 {
                     label_MSG.Text = "email running...";

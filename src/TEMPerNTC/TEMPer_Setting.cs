@@ -127,7 +127,7 @@ namespace TEMPerNTC
 
         private void btn_savefilenumber_Click(object sender, EventArgs e)
         {
-            if (helps.jugeNumber(this.tbx_filesizenumber.Text.Trim()) == 0 && helps.jugeNumber(this.textBox_invalTime.Text.Trim())==0 && helps.jugeNumber(this.txtSizeNum.Text.Trim())==0)
+            if (helps.judgeNumber(this.tbx_filesizenumber.Text.Trim()) == 0 && helps.judgeNumber(this.textBox_invalTime.Text.Trim())==0 && helps.judgeNumber(this.txtSizeNum.Text.Trim())==0)
             {
                 if (Convert.ToInt32(this.tbx_filesizenumber.Text.Trim()) > 0 && Convert.ToInt32(this.textBox_invalTime.Text.Trim()) > 0 && Convert.ToInt32(this.txtSizeNum.Text.Trim()) > 0)
                 {
@@ -158,8 +158,8 @@ namespace TEMPerNTC
             else
             {
                 // "Please enter a number" appears only when both the file count and the interval
-                // fail jugeNumber; every other failure gets the generic message.
-                if (helps.jugeNumber(this.tbx_filesizenumber.Text) == 1 && helps.jugeNumber(this.textBox_invalTime.Text) == 1)
+                // fail judgeNumber; every other failure gets the generic message.
+                if (helps.judgeNumber(this.tbx_filesizenumber.Text) == 1 && helps.judgeNumber(this.textBox_invalTime.Text) == 1)
                 {
                     if (Properties.Settings.Default.utils == 1)
                     {
@@ -235,12 +235,12 @@ namespace TEMPerNTC
 
         private void btn_setting_OK_Click(object sender, EventArgs e)
         {
-            if (helps.jugeNumber(this.tBx_setMaxAlart.Text) == 0
-                && helps.jugeNumber(this.tBx_setMinAlart.Text) == 0
-                && helps.jugeNumber(this.txt_Max_1.Text) == 0
-                && helps.jugeNumber(this.txt_Max_2.Text) == 0
-                 && helps.jugeNumber(this.txt_Min_1.Text) == 0
-                 && helps.jugeNumber(this.txt_Min_2.Text) == 0)
+            if (helps.judgeNumber(this.tBx_setMaxAlart.Text) == 0
+                && helps.judgeNumber(this.tBx_setMinAlart.Text) == 0
+                && helps.judgeNumber(this.txt_Max_1.Text) == 0
+                && helps.judgeNumber(this.txt_Max_2.Text) == 0
+                 && helps.judgeNumber(this.txt_Min_1.Text) == 0
+                 && helps.judgeNumber(this.txt_Min_2.Text) == 0)
             {
                 double maxAlert = 0;
                 double minAlert = 0;
@@ -336,8 +336,8 @@ namespace TEMPerNTC
                     ey.ToString();
                 }
             }
-            else if (helps.jugeNumber(this.tBx_setMaxAlart.Text) == 1
-                && helps.jugeNumber(this.tBx_setMinAlart.Text) == 1)
+            else if (helps.judgeNumber(this.tBx_setMaxAlart.Text) == 1
+                && helps.judgeNumber(this.tBx_setMinAlart.Text) == 1)
             {
                 if (Properties.Settings.Default.utils == 1)
                 {

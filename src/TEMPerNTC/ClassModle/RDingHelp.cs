@@ -11,7 +11,7 @@ namespace TEMPerNTC.ClassModle
         /// 0 when the text is a whole number that an int holds (a leading minus allowed, e.g. "-5"), 1 otherwise, empty
         /// text and too long numbers included.
         /// </summary>
-        public int jugeNumber(string str)
+        public int judgeNumber(string str)
         {
             int number;
             return Regex.IsMatch(str, @"^-?[0-9]+$") && int.TryParse(str, out number) ? 0 : 1;
