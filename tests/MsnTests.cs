@@ -37,7 +37,7 @@ namespace TEMPerNTC.Tests
         void LogIn(string password)
         {
             Ui.Get<TextBox>(msn, "MSNpassword").Text = password;
-            Ui.Call(msn, "btnMSNLoad_Click_1", null, EventArgs.Empty);
+            Ui.Call(msn, "btnMSNLoad_Click", null, EventArgs.Empty);
         }
 
         [Fact]

@@ -110,7 +110,7 @@ namespace TEMPerNTC
             resources.ApplyResources(this.btnMSNLoad, "btnMSNLoad");
             this.btnMSNLoad.Name = "btnMSNLoad";
             this.btnMSNLoad.UseVisualStyleBackColor = true;
-            this.btnMSNLoad.Click += new System.EventHandler(this.btnMSNLoad_Click_1);
+            this.btnMSNLoad.Click += new System.EventHandler(this.btnMSNLoad_Click);
             // 
             // tVContactor
             // 

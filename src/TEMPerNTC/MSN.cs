@@ -108,9 +108,8 @@ namespace TEMPerNTC
                 }
                 else
                 {
-                    string stemptext = "";
                     // "F2" gives two decimals in the current culture, e.g. 23.456 becomes "23.46".
-                    stemptext = "Inner TEMP" + "\nTemp:\t" + TEMPer.vsensor.Temperature.ToString("F2")
+                    string stemptext = "Inner TEMP" + "\nTemp:\t" + TEMPer.vsensor.Temperature.ToString("F2")
                     + "\nMax:\t" + TEMPer.vsensor.TempMax.ToString("F2") + "\nMin:\t" + TEMPer.vsensor.TempMin.ToString("F2")
                     + "\nAVG:\t" + TEMPer.vsensor.TempAvg.ToString("F2");
                     // Reads the temper field, so the creator must assign it before any "1" message
@@ -155,12 +154,12 @@ namespace TEMPerNTC
         }
 
         ////МSN登陆事件
-        private void btnMSNLoad_Click_1(object sender, EventArgs e)
+        private void btnMSNLoad_Click(object sender, EventArgs e)
         {
             try
             {
                 //保存到配置文件
-                Properties.Settings.Default.MSNname = MSNname.Text.ToString();
+                Properties.Settings.Default.MSNname = MSNname.Text;
                 Properties.Settings.Default.Save();
                 int flag = 0;
 
@@ -181,7 +180,7 @@ namespace TEMPerNTC
                         MSNLoad msnloader = new MSNLoad(StartMSN);
                         // The delegate's BeginInvoke keeps the blocking Connect off the UI thread;
                         // exceptions from it are handled inside StartMSN.
-                        IAsyncResult msnloadhandle = msnloader.BeginInvoke(null, null);
+                        msnloader.BeginInvoke(null, null);
                     }
                     else
                     {
@@ -314,9 +313,9 @@ namespace TEMPerNTC
                 // Checking the box stores the name and the password, encrypted for the current
                 // user; unchecking clears only the password.
                 TEMPerNTC.Properties.Settings.Default.MSNAutoLogin = true;
-                TEMPerNTC.Properties.Settings.Default.MSNname = MSNname.Text.ToString();
+                TEMPerNTC.Properties.Settings.Default.MSNname = MSNname.Text;
                 TEMPerNTC.Properties.Settings.Default.MSNpassword = Convert.ToBase64String(ProtectedData.Protect(
-                    Encoding.UTF8.GetBytes(MSNpassword.Text.ToString()), null, DataProtectionScope.CurrentUser));
+                    Encoding.UTF8.GetBytes(MSNpassword.Text), null, DataProtectionScope.CurrentUser));
                 TEMPerNTC.Properties.Settings.Default.Save();
             }
             else
@@ -355,7 +354,7 @@ namespace TEMPerNTC
                         picMSNOnline.Hide();
                         picMSNLoading.Show();
                         MSNLoad msnloader = new MSNLoad(StartMSN);
-                        IAsyncResult msnloadhandle = msnloader.BeginInvoke(null, null);
+                        msnloader.BeginInvoke(null, null);
                     }
                 }
                 catch (Exception ex)
