@@ -57,13 +57,11 @@ namespace TEMPerHUM
 
         public static void LoadXMLByUser(User user)
         { 
-            string path = xmlpath;
             XmlDocument xmlDoc = new XmlDocument();
             // Disables external entity and DTD resolution while loading the file.
             xmlDoc.XmlResolver = null;
-            xmlDoc.Load(path);
+            xmlDoc.Load(xmlpath);
             XmlNodeList userList = xmlDoc.GetElementsByTagName("UserInfo");
-            XmlElement rootEmt = xmlDoc.DocumentElement;
             if (userList.Count > 0)
             {
                 bool bol = false;
@@ -93,12 +91,11 @@ namespace TEMPerHUM
 
         public static void SetUserRemark(User user)
         { 
-            string path = xmlpath ;
             try
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.XmlResolver = null;
-                xmlDoc.Load(path);
+                xmlDoc.Load(xmlpath);
                 XmlNodeList userList = xmlDoc.GetElementsByTagName("UserInfo");
                 XmlElement rootEmt = xmlDoc.DocumentElement;
                 bool bol = false;
@@ -128,7 +125,7 @@ namespace TEMPerHUM
                     userEmt.SetAttribute("RemarksName", user.RemarksName);
                     rootEmt.AppendChild(userEmt);
                 }
-                xmlDoc.Save(path);
+                xmlDoc.Save(xmlpath);
                 if (TEMPerNTC.Properties.Settings.Default.utils == 0)
                 {
                     MessageBox.Show("修改成功!");
