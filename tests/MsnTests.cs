@@ -80,7 +80,7 @@ namespace TEMPerNTC.Tests
         {
             Ui.Get<TextBox>(msn, "MSNpassword").Text = "secret1";
             Ui.Get<CheckBox>(msn, "checkBox_msnAutoLogin").Checked = true;
-            Ui.Call(msn, "checkBox_msnAutoLogin_CheckedChanged", null, EventArgs.Empty);
+            Ui.Call(msn, "checkBox_msnAutoLogin_Click", null, EventArgs.Empty);
             Assert.True(Settings.Default.MSNAutoLogin);
             Assert.DoesNotContain("secret1", Settings.Default.MSNpassword);
             Ui.Get<TextBox>(msn, "MSNpassword").Text = "";

@@ -54,7 +54,7 @@ namespace TEMPerNTC
             resources.ApplyResources(this.checkBox_msnAutoLogin, "checkBox_msnAutoLogin");
             this.checkBox_msnAutoLogin.Name = "checkBox_msnAutoLogin";
             this.checkBox_msnAutoLogin.UseVisualStyleBackColor = true;
-            this.checkBox_msnAutoLogin.Click += new System.EventHandler(this.checkBox_msnAutoLogin_CheckedChanged);
+            this.checkBox_msnAutoLogin.Click += new System.EventHandler(this.checkBox_msnAutoLogin_Click);
             // 
             // s
             // 

@@ -306,7 +306,7 @@ namespace TEMPerNTC
         }
 
         //自动登录
-        private void checkBox_msnAutoLogin_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_msnAutoLogin_Click(object sender, EventArgs e)
         {
             if (checkBox_msnAutoLogin.Checked)
             {
