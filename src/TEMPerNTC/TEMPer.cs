@@ -27,7 +27,7 @@ namespace TEMPerNTC
         public double xiaozhuntemp = 0;                      //探头A校准值
         public double xiaozhuntemp1 = 0;                     //探头B校准值
         public Curve curvedata = new Curve();
-        public Process p = null;
+        public Process SkypeProcess = null;
         public IntPtr SkypeHandle = IntPtr.Zero;
 
         private IntPtr HidHandle = new IntPtr(-1);

@@ -716,7 +716,7 @@ namespace TEMPerNTC
                     // must be set, or this throws.
                     CloseForm();
                     Garvoria.LanguageLibrary.SetLanguage.SetLang("zh-CHS", this, typeof(TEMPer_Setting));
-                    if (temper2.p != null&&temper2.p.HasExited==false)
+                    if (temper2.SkypeProcess != null&&temper2.SkypeProcess.HasExited==false)
                     {
                         ProcessMessage.SendMsg(temper2.SkypeHandle, "Chinese", 103);
                     }
@@ -758,7 +758,7 @@ namespace TEMPerNTC
                 {
                     CloseForm();
                     Garvoria.LanguageLibrary.SetLanguage.SetLang("en-US", this, typeof(TEMPer_Setting));
-                    if (temper2.p != null&&temper2.p.HasExited==false)
+                    if (temper2.SkypeProcess != null&&temper2.SkypeProcess.HasExited==false)
                     {
                         ProcessMessage.SendMsg(temper2.SkypeHandle, "English", 103);
                     }
