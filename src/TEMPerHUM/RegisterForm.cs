@@ -602,12 +602,7 @@ namespace TEMPerHUM
                     {
                         SMail.EmailCodes.Clear();
                         this.timer1.Enabled = false;
-                        ClearText();//清空信息
-                        this.blLoginId = false;
-                        this.blLoginPwd = false;
-                        this.blLoginPwds = false;
-                        this.blEmail = false;
-                        this.blEmailCode = false;
+                        button3_Click(null, EventArgs.Empty);//清空信息
                         if (Properties.Settings.Default.utils == 0)
                             MessageBox.Show("注册成功！");
                         else
